@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+using GestureEngine.Postures;
+using AxDIAMONDTOUCHLib;
+
+namespace GestureEngine
+{
+}
