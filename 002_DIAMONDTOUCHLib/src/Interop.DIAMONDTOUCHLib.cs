@@ -221,6 +221,14 @@ namespace DIAMONDTOUCHLib {
     [global::System.Runtime.InteropServices.GuidAttribute("5C8D58A8-AFBA-4A1D-976E-6E4FB03717F7")]
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4112)))]
     public interface _DDiamondTouch {
+        [global::System.Runtime.InteropServices.DispIdAttribute(1)]
+        bool EventSignalEnable { get; set; }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(2)]
+        bool EventSegmentEnable { get; set; }
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(3)]
+        bool ScreenCoordinatesEnable { get; set; }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [global::System.Runtime.InteropServices.DispIdAttribute(4)]
@@ -366,7 +374,6 @@ namespace DIAMONDTOUCHLib {
     /// subscribers. Its signature must stay the same as TouchA's so the sink can forward the
     /// arguments without converting them.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DDiamondTouchEvents_TouchAEventHandler(int ReceiverId, int EventType, int X, int Y, int Left, int Right, int Top, int Bottom, int XSegmentCount, int YSegmentCount, int Timestamp, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)] string XSignalString, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)] string YSignalString, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)] string XSegmentString, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)] string YSegmentString);
     
@@ -374,7 +381,6 @@ namespace DIAMONDTOUCHLib {
     /// Same rule as the TouchA handler: the signature must mirror _DDiamondTouchEvents.Touch
     /// argument for argument.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DDiamondTouchEvents_TouchEventHandler(int ReceiverId, int EventType, int X, int Y, int Left, int Right, int Top, int Bottom, int XSegmentCount, int YSegmentCount, int Timestamp, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)] string XSignalString, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)] string YSignalString, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)] string XSegmentString, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.LPWStr)] string YSegmentString);
 }

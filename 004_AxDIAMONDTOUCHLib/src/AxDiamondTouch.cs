@@ -46,6 +46,19 @@ namespace AxDIAMONDTOUCHLib
         }
         
         /// <summary>
+        /// Attaches a control object created outside ActiveX hosting: every member forwards to it
+        /// and its TouchA and Touch events are raised through the same multicaster as a hosted
+        /// control's.
+        /// </summary>
+        public AxDiamondTouch(DIAMONDTOUCHLib.DiamondTouch control) : this()
+        {
+            this.ocx = control;
+            this.eventMulticaster = new AxDiamondTouchEventMulticaster(this);
+            control.TouchA += new DIAMONDTOUCHLib._DDiamondTouchEvents_TouchAEventHandler(this.eventMulticaster.TouchA);
+            control.Touch += new DIAMONDTOUCHLib._DDiamondTouchEvents_TouchEventHandler(this.eventMulticaster.Touch);
+        }
+        
+        /// <summary>
         /// The DispId must match the control's dispatch id for this property; the designer never
         /// serializes it, so it can only be set at run time after the control is created.
         /// </summary>

@@ -4,8 +4,6 @@ using System.Threading;
 
 namespace GestureEngine.Features
 {
-    public delegate void FeatureEventHandler(object sender, FeatureEventArgs e);
-
     /// <summary>
     /// Turns touch-table events into the 25 features of FeatureEventArgs and raises FeatureEvent.
     /// </summary>

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using System.Drawing;
+using AxDIAMONDTOUCHLib;
+using DiamondTouchStandIn;
+using Xunit;
+
+public class TableTests
+{
+    [Fact]
+    public void FiveFingerPressAndLiftRaiseTouchAndTouchAThroughTheWrapper()
+    {
+        Table table = new Table();
+        AxDiamondTouch dt = new AxDiamondTouch(table);
+        dt.EventSignalEnable = true;
+        var touches = new List<int>();
+        var touchAs = new List<int>();
+        int segments = 0;
+        dt.Touch += (s, e) => touches.Add(e.eventType);
+        dt.TouchA += (s, e) =>
+        {
+            touchAs.Add(e.eventType);
+            segments = e.xSegmentCount;
+            for (int i = 0; i < e.xSegmentCount; i++)
+                Assert.True(dt.getXSegmentStartA(e.receiverId, i) <= dt.getXSegmentStopA(e.receiverId, i));
+        };
+
+        table.Press(1, Hand.FiveFingers, new Point(300, 200));
+        table.Lift(1);
+
+        Assert.Equal(new[] { 1, 3 }, touches);
+        Assert.Equal(new[] { 1, 3 }, touchAs);
+        Assert.Equal(5, segments);
+    }
+}
