@@ -30,6 +30,7 @@ namespace DiamondTouchStandIn
 
         Receiver[] receivers = new Receiver[Receivers];
         Hand[] mouseHands = new Hand[3];
+        bool[] mouseDown = new bool[3];
         Timer mouseTimer;
 
         public Table()
@@ -182,13 +183,17 @@ namespace DiamondTouchStandIn
             {
                 if ((Control.MouseButtons & buttons[i]) != 0)
                 {
-                    if (!receivers[i].Down)
+                    if (!mouseDown[i])
                         mouseHands[i] = (Control.ModifierKeys & Keys.Shift) != 0 ? Hand.FiveFingers
                             : (Control.ModifierKeys & Keys.Control) != 0 ? Hand.Chop : Hand.OneFinger;
+                    mouseDown[i] = true;
                     Press(i, mouseHands[i], Control.MousePosition);
                 }
-                else
+                else if (mouseDown[i])
+                {
+                    mouseDown[i] = false;
                     Lift(i);
+                }
             }
         }
 
