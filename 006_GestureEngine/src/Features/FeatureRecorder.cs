@@ -141,9 +141,10 @@ namespace GestureEngine.Features
             {
                 m_fSave = true;
                 m_FileName = filename;
-                // Timeout.Infinite makes the timer fire once, immediately, off the caller's
-                // thread.
-                m_FileIoTimer = new Timer(new TimerCallback(FileIoTimer), null, 0, Timeout.Infinite);
+                // The timer is assigned before it starts, then fires once, immediately, off the
+                // caller's thread; the callback clears it.
+                m_FileIoTimer = new Timer(new TimerCallback(FileIoTimer), null, Timeout.Infinite, Timeout.Infinite);
+                m_FileIoTimer.Change(0, Timeout.Infinite);
                 return true;
             }
             return false;
@@ -158,7 +159,8 @@ namespace GestureEngine.Features
                 m_RecordedFeatures.Clear();
                 m_fSave = false;
                 m_FileName = filename;
-                    m_FileIoTimer = new Timer(new TimerCallback(FileIoTimer), null, 0, Timeout.Infinite);
+                    m_FileIoTimer = new Timer(new TimerCallback(FileIoTimer), null, Timeout.Infinite, Timeout.Infinite);
+                    m_FileIoTimer.Change(0, Timeout.Infinite);
                 return true;
             }
             return false;
@@ -170,7 +172,8 @@ namespace GestureEngine.Features
             {
                 m_fSave = false;
                 m_FileName = filename;
-                m_FileIoTimer = new Timer(new TimerCallback(FileIoTimer), null, 0, Timeout.Infinite);
+                m_FileIoTimer = new Timer(new TimerCallback(FileIoTimer), null, Timeout.Infinite, Timeout.Infinite);
+                m_FileIoTimer.Change(0, Timeout.Infinite);
                 return true;
             }
             return false;
