@@ -88,6 +88,22 @@ namespace MeldaRel.WidgetTap
 
 		#endregion
 
+		#region Methods
+
+		/// <summary>
+		/// Performs this CommandTap's command.
+		/// </summary>
+		public virtual void Click()
+		{
+			if(null == innerTap)
+			{
+				throw new NotImplementedException();
+			}
+			innerTap.Click();
+		}
+
+		#endregion
+
 		#region Fields
 
 		private CommandTap innerTap;

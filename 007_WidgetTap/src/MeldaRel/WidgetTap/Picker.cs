@@ -23,6 +23,31 @@ namespace MeldaRel.WidgetTap
 
 		private static ArrayList ignoredWidgetPaths;
 
+		/// <summary>
+		/// Lets the user pick a widget of the tap type with the mouse, then one of its children
+		/// when it has any; null when the user cancels.
+		/// </summary>
+		public static Tap Pick(Type tapType)
+		{
+			Highlighter highlighter = new Highlighter(true, tapType);
+			if(DialogResult.OK != highlighter.ShowDialog() || IntPtr.Zero == highlighter.Target)
+			{
+				return null;
+			}
+
+			Tap tap = Tap.GetTap(highlighter.Target);
+			if(0 < tap.Children.Count)
+			{
+				SelectChildDialog dialog = new SelectChildDialog(tap);
+				if(DialogResult.OK != dialog.ShowDialog())
+				{
+					return null;
+				}
+				tap = dialog.SelectedTap;
+			}
+			return tap;
+		}
+
         #endregion
 
         #region Constructors

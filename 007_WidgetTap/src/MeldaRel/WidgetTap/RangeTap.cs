@@ -166,6 +166,18 @@ namespace MeldaRel.WidgetTap
 
 		#endregion
 
+		#region Methods
+
+		/// <summary>
+		/// Retrieves a value of this RangeTap as text.
+		/// </summary>
+		public virtual string GetValueString(int value)
+		{
+			return null == innerTap ? value.ToString() : innerTap.GetValueString(value);
+		}
+
+		#endregion
+
 		#region Fields
 
 		private RangeTap innerTap;
