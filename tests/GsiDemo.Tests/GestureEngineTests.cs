@@ -39,8 +39,12 @@ public class GestureEngineTests
 
         gestures.Clear();
         table.Press(1, Hand.OneFinger, new Point(150, 150));
-        Thread.Sleep(150);
-        table.Press(1, Hand.OneFinger, new Point(190, 152));
+        // A held touch's moves give features once an event interval has passed.
+        for (int x = 160; gestures.Count < 2 && x < 600; x += 10)
+        {
+            Thread.Sleep(50);
+            table.Press(1, Hand.OneFinger, new Point(x, 152));
+        }
         Assert.Equal(GestureMovement.East, gestures[gestures.Count - 1].Movement);
         table.Lift(1);
 

@@ -4,6 +4,9 @@ using AxDIAMONDTOUCHLib;
 using DiamondTouchStandIn;
 using Xunit;
 
+// Windows Forms objects are made on the test threads: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class TableTests
 {
     [Fact]
