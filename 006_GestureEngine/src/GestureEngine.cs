@@ -58,8 +58,6 @@ namespace GestureEngine
             }
             user.LastPoint = point;
             user.LastSize = size;
-            user.LastMovement = movement;
-            user.LastSizing = sizing;
             user.IsTouching = e.eventType != (int)EventTypes.TOUCHUP;
 
             double[] results = m_PostureEngine.m_pe[e.receiverId].PostureResults;

@@ -27,8 +27,6 @@ namespace SpeechLib
     public class SpObjectToken
     {
         internal int Microphone;
-
-        public string Id { get { return "Microphone " + Microphone; } }
     }
 
     public class ISpeechObjectTokens
@@ -179,7 +177,6 @@ namespace SpeechLib
             {
                 ISpeechPhraseRule rule = new ISpeechPhraseRule();
                 rule.Id = element.HasAttribute("ID") ? int.Parse(element.GetAttribute("ID")) : 0;
-                rule.Name = element.GetAttribute("NAME");
                 rule.Phrases = Expand(element);
                 rules.Add(rule);
             }
@@ -238,7 +235,6 @@ namespace SpeechLib
     public class ISpeechPhraseRule
     {
         public int Id;
-        public string Name;
         internal ArrayList Phrases;
         internal bool Active;
     }
