@@ -52,7 +52,7 @@ namespace DIAMONDTOUCHLib
             System.Threading.Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DDiamondTouchEvents_SinkHelper sh = (_DDiamondTouchEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -111,7 +111,7 @@ namespace DIAMONDTOUCHLib
             System.Threading.Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _DDiamondTouchEvents_SinkHelper sh = (_DDiamondTouchEvents_SinkHelper)m_aEventSinkHelpers[i];

@@ -1,6 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using AxDIAMONDTOUCHLib;
+using DIAMONDTOUCHLib;
 using DiamondTouchStandIn;
 using Xunit;
 
@@ -33,5 +37,12 @@ public class TableTests
         Assert.Equal(new[] { 1, 3 }, touches);
         Assert.Equal(new[] { 1, 3 }, touchAs);
         Assert.Equal(5, segments);
+
+        // The provider that the runtime makes for the control's events: removing a handler that
+        // was never added leaves it as it was.
+        Type providerType = typeof(_DDiamondTouchEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
+        _DDiamondTouchEvents_Event provider = (_DDiamondTouchEvents_Event)Activator.CreateInstance(providerType, new object[] { null });
+        provider.TouchA -= (id, type, x, y, l, r, t, b, xc, yc, ts, xs, ys, xg, yg) => { };
+        provider.Touch -= (id, type, x, y, l, r, t, b, xc, yc, ts, xs, ys, xg, yg) => { };
     }
 }
