@@ -87,7 +87,7 @@ namespace SBSDKComWrapperLib
 				// events share one connection point. Example: one OnKeyboard sink and one OnPen
 				// sink give 2, so removing the keyboard handler keeps the point. Removing the pen
 				// handler later sees 1 and releases it.
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -166,7 +166,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -233,7 +233,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -301,7 +301,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -368,7 +368,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -436,7 +436,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -504,7 +504,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -571,7 +571,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -638,7 +638,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -705,7 +705,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -772,7 +772,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -839,7 +839,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -907,7 +907,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -974,7 +974,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1041,7 +1041,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1108,7 +1108,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1175,7 +1175,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1242,7 +1242,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1309,7 +1309,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1376,7 +1376,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1443,7 +1443,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1510,7 +1510,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1577,7 +1577,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1644,7 +1644,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1711,7 +1711,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1778,7 +1778,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1845,7 +1845,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1913,7 +1913,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -1981,7 +1981,7 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = m_aEventSinkHelpers.Count;
+				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int tmp2 = 0;
 
 				while (tmp2 < tmp)
@@ -2016,7 +2016,7 @@ namespace SBSDKComWrapperLib
 
 		public void Dispose()
 		{
-			this.Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			// Keeps the collector from finalizing this provider again once Dispose has run.
 			System.GC.SuppressFinalize(this);
 		}

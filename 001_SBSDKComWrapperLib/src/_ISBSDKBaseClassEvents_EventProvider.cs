@@ -92,7 +92,7 @@ namespace SBSDKComWrapperLib
             {
                 // The count is cached once, which stays in range only because the loop returns
                 // immediately after RemoveAt.
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -161,7 +161,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -219,7 +219,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -277,7 +277,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -335,7 +335,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -393,7 +393,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -451,7 +451,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -509,7 +509,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -566,7 +566,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -622,7 +622,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -679,7 +679,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -736,7 +736,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -794,7 +794,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -852,7 +852,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -909,7 +909,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -967,7 +967,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -1024,7 +1024,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);
@@ -1082,7 +1082,7 @@ namespace SBSDKComWrapperLib
             Monitor.Enter(this);
             try
             {
-                int aSinkHelperCount = this.m_aEventSinkHelpers.Count;
+                int aSinkHelperCount = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; index < aSinkHelperCount; index++)
                 {
                     _ISBSDKBaseClassEvents_SinkHelper SinkHelper = (_ISBSDKBaseClassEvents_SinkHelper)(this.m_aEventSinkHelpers[index]);

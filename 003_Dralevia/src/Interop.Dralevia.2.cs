@@ -88,7 +88,7 @@ namespace Dralevia
             {
                 // This is the count before removal. Because the loop breaks right after RemoveAt,
                 // the shifted indexes are never read.
-                int i = this.m_aEventSinkHelpers.Count;
+                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int j = 0; j < i; j++)
                 {
                     global::Dralevia.SpeakerEvents_SinkHelper SinkHelper = (global::Dralevia.SpeakerEvents_SinkHelper)this.m_aEventSinkHelpers[j];
@@ -149,7 +149,7 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = this.m_aEventSinkHelpers.Count;
+                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int j = 0; j < i; j++)
                 {
                     global::Dralevia.SpeakerEvents_SinkHelper SinkHelper = (global::Dralevia.SpeakerEvents_SinkHelper)this.m_aEventSinkHelpers[j];
@@ -184,7 +184,7 @@ namespace Dralevia
 
         public void Dispose()
         {
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             // Keeps the finalizer from running again after the explicit call above.
             System.GC.SuppressFinalize(this);
         }
@@ -291,7 +291,7 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = this.m_aEventSinkHelpers.Count;
+                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int j = 0; j < i; j++)
                 {
                     global::Dralevia.SDMutexEvents_SinkHelper SinkHelper = (global::Dralevia.SDMutexEvents_SinkHelper)this.m_aEventSinkHelpers[j];
@@ -324,7 +324,7 @@ namespace Dralevia
 
         public void Dispose()
         {
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -426,7 +426,7 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = this.m_aEventSinkHelpers.Count;
+                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int j = 0; j < i; j++)
                 {
                     global::Dralevia.LoggerSubscriptionEvents_SinkHelper SinkHelper = (global::Dralevia.LoggerSubscriptionEvents_SinkHelper)this.m_aEventSinkHelpers[j];
@@ -459,7 +459,7 @@ namespace Dralevia
 
         public void Dispose()
         {
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -606,7 +606,7 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = this.m_aEventSinkHelpers.Count;
+                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int j = 0; j < i; j++)
                 {
                     global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[j];
@@ -661,7 +661,7 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = this.m_aEventSinkHelpers.Count;
+                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int j = 0; j < i; j++)
                 {
                     global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[j];
@@ -714,7 +714,7 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = this.m_aEventSinkHelpers.Count;
+                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int j = 0; j < i; j++)
                 {
                     global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[j];
@@ -767,7 +767,7 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = this.m_aEventSinkHelpers.Count;
+                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int j = 0; j < i; j++)
                 {
                     global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[j];
@@ -820,7 +820,7 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = this.m_aEventSinkHelpers.Count;
+                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int j = 0; j < i; j++)
                 {
                     global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[j];
@@ -873,7 +873,7 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = this.m_aEventSinkHelpers.Count;
+                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int j = 0; j < i; j++)
                 {
                     global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[j];
@@ -908,7 +908,7 @@ namespace Dralevia
 
         public void Dispose()
         {
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -974,7 +974,7 @@ namespace Dralevia
 
         public void Dispose()
         {
-            this.Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

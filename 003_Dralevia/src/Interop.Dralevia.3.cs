@@ -73,7 +73,7 @@ namespace Dralevia
       System.Threading.Monitor.Enter(this);
       try
       {
-        int tmpCount = m_aEventSinkHelpers.Count;
+        int tmpCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         // tmpCount is read before the loop and goes stale after RemoveAt shifts the later items,
         // so the loop must stop with break right after one removal.
         for (int index = 0; index < tmpCount; ++index)
@@ -135,7 +135,7 @@ namespace Dralevia
       System.Threading.Monitor.Enter(this);
       try
       {
-        int tmpCount = m_aEventSinkHelpers.Count;
+        int tmpCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index < tmpCount; ++index)
         {
           SocketEvents_SinkHelper tmpSink;
@@ -191,7 +191,7 @@ namespace Dralevia
       System.Threading.Monitor.Enter(this);
       try
       {
-        int tmpCount = m_aEventSinkHelpers.Count;
+        int tmpCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index < tmpCount; ++index)
         {
           SocketEvents_SinkHelper tmpSink;
@@ -246,7 +246,7 @@ namespace Dralevia
       System.Threading.Monitor.Enter(this);
       try
       {
-        int tmpCount = m_aEventSinkHelpers.Count;
+        int tmpCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index < tmpCount; ++index)
         {
           SocketEvents_SinkHelper tmpSink;
@@ -301,7 +301,7 @@ namespace Dralevia
       System.Threading.Monitor.Enter(this);
       try
       {
-        int tmpCount = m_aEventSinkHelpers.Count;
+        int tmpCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index < tmpCount; ++index)
         {
           SocketEvents_SinkHelper tmpSink;
@@ -340,7 +340,7 @@ namespace Dralevia
     /// </summary>
     public void Dispose()
     {
-      this.Finalize();
+      this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
       System.GC.SuppressFinalize(this);
     }
   }
@@ -421,7 +421,7 @@ namespace Dralevia
       System.Threading.Monitor.Enter(this);
       try
       {
-        int tmpCount = m_aEventSinkHelpers.Count;
+        int tmpCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index < tmpCount; ++index)
         {
           SubscriptionEvents_SinkHelper tmpSink;
@@ -452,7 +452,7 @@ namespace Dralevia
 
     public void Dispose()
     {
-      this.Finalize();
+      this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
       System.GC.SuppressFinalize(this);
     }
   }
@@ -526,7 +526,7 @@ namespace Dralevia
       System.Threading.Monitor.Enter(this);
       try
       {
-        int tmpCount = m_aEventSinkHelpers.Count;
+        int tmpCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index < tmpCount; ++index)
         {
           MicrophoneEvents_SinkHelper tmpSink;
@@ -557,7 +557,7 @@ namespace Dralevia
 
     public void Dispose()
     {
-      this.Finalize();
+      this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
       System.GC.SuppressFinalize(this);
     }
   }
@@ -631,7 +631,7 @@ namespace Dralevia
       System.Threading.Monitor.Enter(this);
       try
       {
-        int tmpCount = m_aEventSinkHelpers.Count;
+        int tmpCount = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index < tmpCount; ++index)
         {
           ProgressMeterEvents_SinkHelper tmpSink;
@@ -662,7 +662,7 @@ namespace Dralevia
 
     public void Dispose()
     {
-      this.Finalize();
+      this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
       System.GC.SuppressFinalize(this);
     }
   }

@@ -208,7 +208,7 @@ namespace Dralevia
             {
                 Monitor.Enter(this);
                 // This is the count before removal, which the check after RemoveAt depends on.
-                int lastHelpIndex = this.m_aEventSinkHelpers.Count;
+                int lastHelpIndex = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int Index = 0;
                 if (Index < lastHelpIndex)
                 {
@@ -281,7 +281,7 @@ namespace Dralevia
             try
             {
                 Monitor.Enter(this);
-                int lastHelpIndex = this.m_aEventSinkHelpers.Count;
+                int lastHelpIndex = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int Index = 0;
                 if (Index < lastHelpIndex)
                 {
@@ -346,7 +346,7 @@ namespace Dralevia
             try
             {
                 Monitor.Enter(this);
-                int lastHelpIndex = this.m_aEventSinkHelpers.Count;
+                int lastHelpIndex = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int Index = 0;
                 if (Index < lastHelpIndex)
                 {
@@ -411,7 +411,7 @@ namespace Dralevia
             try
             {
                 Monitor.Enter(this);
-                int lastHelpIndex = this.m_aEventSinkHelpers.Count;
+                int lastHelpIndex = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int Index = 0;
                 if (Index < lastHelpIndex)
                 {
@@ -477,7 +477,7 @@ namespace Dralevia
             try
             {
                 Monitor.Enter(this);
-                int lastHelpIndex = this.m_aEventSinkHelpers.Count;
+                int lastHelpIndex = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int Index = 0;
                 if (Index < lastHelpIndex)
                 {
@@ -542,7 +542,7 @@ namespace Dralevia
             try
             {
                 Monitor.Enter(this);
-                int lastHelpIndex = this.m_aEventSinkHelpers.Count;
+                int lastHelpIndex = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int Index = 0;
                 if (Index < lastHelpIndex)
                 {
@@ -739,7 +739,7 @@ namespace Dralevia
             try
             {
                 Monitor.Enter(this);
-                int lastHelpIndex = this.m_aEventSinkHelpers.Count;
+                int lastHelpIndex = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int Index = 0;
                 if (Index < lastHelpIndex)
                 {
@@ -804,7 +804,7 @@ namespace Dralevia
             try
             {
                 Monitor.Enter(this);
-                int lastHelpIndex = this.m_aEventSinkHelpers.Count;
+                int lastHelpIndex = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int Index = 0;
                 if (Index < lastHelpIndex)
                 {
@@ -869,7 +869,7 @@ namespace Dralevia
             try
             {
                 Monitor.Enter(this);
-                int lastHelpIndex = this.m_aEventSinkHelpers.Count;
+                int lastHelpIndex = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int Index = 0;
                 if (Index < lastHelpIndex)
                 {
@@ -934,7 +934,7 @@ namespace Dralevia
             try
             {
                 Monitor.Enter(this);
-                int lastHelpIndex = this.m_aEventSinkHelpers.Count;
+                int lastHelpIndex = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int Index = 0;
                 if (Index < lastHelpIndex)
                 {
@@ -1098,7 +1098,7 @@ namespace Dralevia
             try
             {
                 Monitor.Enter(this);
-                int lastHelpIndex = this.m_aEventSinkHelpers.Count;
+                int lastHelpIndex = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int Index = 0;
                 if (Index < lastHelpIndex)
                 {
@@ -1163,7 +1163,7 @@ namespace Dralevia
             try
             {
                 Monitor.Enter(this);
-                int lastHelpIndex = this.m_aEventSinkHelpers.Count;
+                int lastHelpIndex = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int Index = 0;
                 if (Index < lastHelpIndex)
                 {
