@@ -53,8 +53,9 @@ namespace GestureEngine.Features
                 Temp = TempTranspose * Temp;
                 Sigma.Add(Temp);            
             }
-            // Divides by N-1 for the sample covariance; with a single vector N-1 is zero.
-            Sigma.Multiply(1.0 / (m_TotalData - 1));
+            // Divides by N-1 for the sample covariance; a single vector leaves Sigma zero.
+            if (m_TotalData > 1)
+                Sigma.Multiply(1.0 / (m_TotalData - 1));
         }
 
         public override string ToString()

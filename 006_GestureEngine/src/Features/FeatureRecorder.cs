@@ -77,44 +77,51 @@ namespace GestureEngine.Features
                 string str = "";
                 FileStream myFile = new FileStream(m_FileName, FileMode.Open);
                 StreamReader sr = new StreamReader(myFile);
-                str = sr.ReadToEnd();
-
-                // Parsing relies on every number, including the last on a line, being followed by
-                // a space.
-                int position = 0;
-                int index = str.IndexOf(' ');
-                string str2 = str.Substring(position, (index - position));
-                int num = int.Parse(str2);
-                m_user = num;
-
-                position = index + 1;
-                index = str.IndexOf(' ', position);
-                str2 = str.Substring(position, (index - position));
-                num = int.Parse(str2);
-                m_TotalFeatures = num;
-
-                position = index + 1;
-                index = str.IndexOf(' ', position);
-                str2 = str.Substring(position, (index - position));
-                num = int.Parse(str2);
-                int N = num;
-
-                for (int j = 0; j < N; j++)
+                // A malformed or cut-off file stops the parse; what was read by then stays, the file
+                // is closed and the timer cleared as after a full load.
+                try
                 {
-                    // Skips the CRLF that ends the previous line so the next field start lands on
-                    // the row's first value.
-                    index += +2;
-                    double[] features = new double[m_TotalFeatures];
-                    for (int k = 0; k < m_TotalFeatures; k++)
+                    str = sr.ReadToEnd();
+
+                    // Parsing relies on every number, including the last on a line, being followed by
+                    // a space.
+                    int position = 0;
+                    int index = str.IndexOf(' ');
+                    string str2 = str.Substring(position, (index - position));
+                    int num = int.Parse(str2);
+                    m_user = num;
+
+                    position = index + 1;
+                    index = str.IndexOf(' ', position);
+                    str2 = str.Substring(position, (index - position));
+                    num = int.Parse(str2);
+                    m_TotalFeatures = num;
+
+                    position = index + 1;
+                    index = str.IndexOf(' ', position);
+                    str2 = str.Substring(position, (index - position));
+                    num = int.Parse(str2);
+                    int N = num;
+
+                    for (int j = 0; j < N; j++)
                     {
-                        position = index + 1;
-                        index = str.IndexOf(' ', position);
-                        str2 = str.Substring(position, (index - position));
-                        double num2 = double.Parse(str2);
-                        features[k] = num2;
+                        // Skips the CRLF that ends the previous line so the next field start lands on
+                        // the row's first value.
+                        index += +2;
+                        double[] features = new double[m_TotalFeatures];
+                        for (int k = 0; k < m_TotalFeatures; k++)
+                        {
+                            position = index + 1;
+                            index = str.IndexOf(' ', position);
+                            str2 = str.Substring(position, (index - position));
+                            double num2 = double.Parse(str2);
+                            features[k] = num2;
+                        }
+                        m_RecordedFeatures.Add(features);
                     }
-                    m_RecordedFeatures.Add(features);
                 }
+                catch
+                { }
                 myFile.Close();
             }
             // Clearing the timer reports completion and allows the next save or load to start.

@@ -15,10 +15,7 @@ namespace GestureEngine.Postures
         public Posture[] m_Postures;
         int m_TotalEnabled;
 
-        /// <summary>
-        /// Returns the posture count rather than m_TotalEnabled.
-        /// </summary>
-        public int TotalEnabled { get { return m_TotalPostures; } }
+        public int TotalEnabled { get { return m_TotalEnabled; } }
         public int TotalPostures { get { return m_TotalPostures; } }
         public int TotalFeatures { get { return m_TotalFeatures; } }
 
@@ -53,6 +50,8 @@ namespace GestureEngine.Postures
             ed_pos = tmp.IndexOf(' ', st_pos);
             value = int.Parse(tmp.Substring(st_pos, ed_pos - st_pos));
             m_TotalPostures = (int)value;
+            // Every posture starts enabled.
+            m_TotalEnabled = m_TotalPostures;
             st_pos = ed_pos + 1;
 
             ed_pos = tmp.IndexOf(' ', st_pos);
