@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
+using File = System.IO.File;
 using MemoryStream = System.IO.MemoryStream;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using MeldaRel.WidgetTap;
 using MeldaRel.WidgetTap.Taps;
 using Xunit;
@@ -47,6 +49,10 @@ public class WidgetTapTests
         Assert.True(path.Parts[1].IgnoreZIndex);
         Assert.True(path.IgnoreLightweightParts);
         Assert.Equal("notepad:Notepad,Notepad/,Edit,15", path.ToString());
+        // Written with its parts ignored, the path ends with the delimiter, which is no part of
+        // the process.
+        path.IgnoreParts = true;
+        Assert.Equal("notepad", new Path(path.ToString()).Process);
 
         Path lightweight = new Path("app:,Frame:Menu,MenuItem");
         Assert.Single(lightweight.LightweightParts);
@@ -68,6 +74,45 @@ public class WidgetTapTests
         Assert.Equal(@"a:b/c,d \[x\]", path.Parts[0].Text);
         Assert.Equal(@"Cls\.1", path.Parts[0].ClassName);
         Assert.Equal(@"a\.b\,c\[1]\\", Path.Grammar.DefaultGrammar.EscapePiece(@"a.b,c[1]\"));
+
+        // A window recorded with a file path as its text, as Part(IntPtr) escapes and writes it.
+        Path.Grammar grammar = Path.Grammar.DefaultGrammar;
+        string part = grammar.FormatPartFromPieces(new[] { grammar.EscapePiece("C:/Temp/a.txt"), "Edit", null, null });
+        Path recorded = new Path(grammar.FormatPathFromHierarchies(new[] { "notepad", grammar.FormatHierarchyFromParts(new[] { part }), "" }));
+        Assert.Equal("notepad", recorded.Process);
+        Assert.Single(recorded.Parts);
+        Assert.Equal(@"C:/Temp/a\.txt", recorded.Parts[0].Text);
+        Assert.Equal("Edit", recorded.Parts[0].ClassName);
+    }
+
+    [Fact]
+    public void EveryReloadOfTheTapConfigurationKeepsTheFileEntriesAndFreesTheLock()
+    {
+        string config = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Tap).Assembly.Location), "MeldaRel.WidgetTap.config");
+        FieldInfo nextRead = typeof(Tap).GetField("configFileNextRead", BindingFlags.NonPublic | BindingFlags.Static);
+        FieldInfo contents = typeof(Tap).GetField("configFileContents", BindingFlags.NonPublic | BindingFlags.Static);
+        try
+        {
+            // Without the file, then twice with it: the file's entries come before the built-in ones.
+            foreach (int expected in new[] { 3, 6, 6 })
+            {
+                nextRead.SetValue(null, DateTime.MinValue);
+                // On another thread, which ends after the lookup; the window's class name needs
+                // the Windows desktop, which throws here after the reload.
+                Thread lookup = new Thread(() => { try { Tap.GetTapType(IntPtr.Zero); } catch (Exception) { } });
+                lookup.Start();
+                lookup.Join();
+                object list = contents.GetValue(null);
+                Assert.Equal(expected, ((IList)list).Count);
+                Assert.True(Monitor.TryEnter(list, 1000));
+                Monitor.Exit(list);
+                File.WriteAllText(config, Tap.DefaultConfigFileContents);
+            }
+        }
+        finally
+        {
+            File.Delete(config);
+        }
     }
 
     [Fact]

@@ -125,7 +125,7 @@ namespace MeldaRel.WidgetTap
 			/// The list of escapable chars that need escaping when creating the window ID string.
 			/// </summary>
 			/// <remarks>
-			/// The default is the escaping char, the piece delimiter and a set of regular expression characters.
+			/// The default is the escaping char, the delimiters and a set of regular expression characters.
 			/// </remarks>
 			protected char[] escapableChars;
 
@@ -155,11 +155,11 @@ namespace MeldaRel.WidgetTap
 				partDelimiterChar='/';
 				pieceDelimiterChar=',';
 				
-				// The list holds the escaping character and the piece delimiter, plus regular
+				// The list holds the escaping character and the three delimiters, plus regular
 				// expression characters, because text and class pieces are later compiled as
 				// regular expressions. Escaping them makes a recorded piece match its literal
 				// text.
-				escapableChars=new char[] {'\\',',','[','$','^','.','?','(',')','*','+'};
+				escapableChars=new char[] {'\\',':','/',',','[','$','^','.','?','(',')','*','+'};
 
 
 				// The order matters: Part(IntPtr, Grammar) tries these patterns in turn and uses
@@ -470,9 +470,9 @@ namespace MeldaRel.WidgetTap
 			protected static string ExtractComponent(string s, int startIndex, int startIndexOfNextComponent, [MarshalAs(UnmanagedType.U2)] char escapingChar, [MarshalAs(UnmanagedType.U2)] char delimiterChar)
 			{
 				// The end index arrives pointing just past the delimiter, so step back one to
-				// leave the delimiter out. When it equals the string length there was no delimiter
-				// and nothing is dropped. For example, in ",Edit,15" the class piece runs from 1
-				// to 6, is cut back to 5, and gives "Edit".
+				// leave the delimiter out. When it equals the string length, a delimiter that ends
+				// the string is left out by the loop below. For example, in ",Edit,15" the class
+				// piece runs from 1 to 6, is cut back to 5, and gives "Edit".
 				if(startIndexOfNextComponent < s.Length)
 					--startIndexOfNextComponent;
 
@@ -493,6 +493,8 @@ namespace MeldaRel.WidgetTap
 							escapedString.Append(s[i]);
 						++i;
 					}
+					else if(delimiterChar==s[i])
+						break;
 					escapedString.Append(s[i]);
 				}
 				return escapedString.ToString();

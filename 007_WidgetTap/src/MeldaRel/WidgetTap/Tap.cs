@@ -182,54 +182,58 @@ namespace MeldaRel.WidgetTap {
             // The lock keeps one thread from clearing and refilling the list while another thread
             // iterates it.
             Monitor.Enter(configFileContents);
-            if(DateTime.Now >= configFileNextRead) {
-                TimeSpan timeSpan = new TimeSpan(0, 0, 0, 30);
-                configFileNextRead = (configFileLastRead + timeSpan);
-                configFileContents.Clear();
-                try {
-                    // The file is looked up beside this assembly under a fixed name. A missing
-                    // file is thrown here and swallowed below, so the list then holds only the
-                    // built-in entries.
-                    string fileNamePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Tap).Assembly.Location), "MeldaRel.WidgetTap.config");
-                    if(!File.Exists(fileNamePath)) {
-                        throw new FileNotFoundException(fileNamePath);
+            try {
+                if(DateTime.Now >= configFileNextRead) {
+                    configFileContents.Clear();
+                    try {
+                        // The file is looked up beside this assembly under a fixed name. A missing
+                        // file is thrown here and swallowed below, so the list then holds only the
+                        // built-in entries.
+                        string fileNamePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Tap).Assembly.Location), "MeldaRel.WidgetTap.config");
+                        if(!File.Exists(fileNamePath)) {
+                            throw new FileNotFoundException(fileNamePath);
+                        }
+                        // The list was cleared above, so the file is parsed on every reload. The
+                        // list is filled in place, as it is also the lock.
+                        configFileContents.AddRange(ParseConfigurationFile(new FileStream(fileNamePath, FileMode.Open, FileAccess.Read)));
                     }
-                    DateTime lastWriteTime = File.GetLastWriteTime(fileNamePath);
-                    if(lastWriteTime >= configFileLastRead) {
-                        configFileContents = ParseConfigurationFile(new FileStream(fileNamePath, FileMode.Open, FileAccess.Read));
-                    }
+                    catch(Exception) {}
+                    // The built-in entries are appended after any parsed from the file, so file
+                    // entries are tried first. Because the first match wins, the file can override a
+                    // default mapping for the same class name.
+                    configFileContents.AddRange(ParseConfigurationFile(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(DefaultConfigFileContents))));
+                    configFileLastRead = System.DateTime.Now;
+                    TimeSpan timeSpan = new TimeSpan(0, 0, 0, 30);
+                    configFileNextRead = (configFileLastRead + timeSpan);
                 }
-                catch(Exception) {}
-                // The built-in entries are appended after any parsed from the file, so file
-                // entries are tried first. Because the first match wins, the file can override a
-                // default mapping for the same class name.
-                configFileContents.AddRange(ParseConfigurationFile(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(DefaultConfigFileContents))));
-                configFileLastRead = System.DateTime.Now;
-            }
-            String className = Win32Helper.GetClassName(windowHandle);
-            int windowStyle = Win32Helper.GetWindowStyle(windowHandle);
-            Type tapType = null;
-            // Entries are tried in list order and the search stops at the first match.
-            for(int index = 0; index < configFileContents.Count; ++index) {
-                // Any exception from one entry, such as an assembly that fails to load, is
-                // swallowed and the search moves on to the next entry.
-                try {
-                    TapConfigInfo tapConfigInfo = (TapConfigInfo)(configFileContents[index]);
-                    if(tapConfigInfo.Match(className, windowStyle)) {
-                        // If this returns null because the type is not in the loaded assembly, the
-                        // loop still stops here, and the fallback below gives the base Tap.
-                        tapType = tapConfigInfo.GetTapType();
-                        break;
+                String className = Win32Helper.GetClassName(windowHandle);
+                int windowStyle = Win32Helper.GetWindowStyle(windowHandle);
+                Type tapType = null;
+                // Entries are tried in list order and the search stops at the first match.
+                for(int index = 0; index < configFileContents.Count; ++index) {
+                    // Any exception from one entry, such as an assembly that fails to load, is
+                    // swallowed and the search moves on to the next entry.
+                    try {
+                        TapConfigInfo tapConfigInfo = (TapConfigInfo)(configFileContents[index]);
+                        if(tapConfigInfo.Match(className, windowStyle)) {
+                            // If this returns null because the type is not in the loaded assembly, the
+                            // loop still stops here, and the fallback below gives the base Tap.
+                            tapType = tapConfigInfo.GetTapType();
+                            break;
+                        }
                     }
+                    catch(Exception) {}
                 }
-                catch(Exception) {}
+                // An unmatched window class, or a failed lookup, yields the base Tap, so callers
+                // always get a usable type.
+                if(null == tapType) {
+                    tapType = typeof(Tap);
+                }
+                return tapType;
             }
-            // An unmatched window class, or a failed lookup, yields the base Tap, so callers
-            // always get a usable type.
-            if(null == tapType) {
-                tapType = typeof(Tap);
+            finally {
+                Monitor.Exit(configFileContents);
             }
-            return tapType;
         }
 
         public static Tap GetTap(Point desktopLocation) {

@@ -52,7 +52,12 @@ namespace MeldaRel.WidgetTap.Taps
 		{
 			get
 			{
-				return helper.SendMessage( TBM_GETPOS, 0, 0 );
+				int value = helper.SendMessage( TBM_GETPOS, 0, 0 );
+				// A vertical track bar's position is mirrored back across the range, as the setter
+				// mirrors it.
+				if ( ( TBS_VERT & Win32Helper.GetWindowStyle( windowHandle ) ) == TBS_VERT )
+					value = Maximum - value + Minimum;
+				return value;
 			}
 
 			set
