@@ -77,14 +77,14 @@ namespace GestureEngine.Features
                 string str = "";
                 FileStream myFile = new FileStream(m_FileName, FileMode.Open);
                 StreamReader sr = new StreamReader(myFile);
-                // A malformed or cut-off file stops the parse; what was read by then stays, the file
-                // is closed and the timer cleared as after a full load.
+                // A malformed or cut-off file stops the parse; the rows read by then stay, the
+                // file is closed and the timer cleared as after a full load.
                 try
                 {
                     str = sr.ReadToEnd();
 
-                    // Parsing relies on every number, including the last on a line, being followed by
-                    // a space.
+                    // Parsing relies on every number, including the last on a line, being followed
+                    // by a space.
                     int position = 0;
                     int index = str.IndexOf(' ');
                     string str2 = str.Substring(position, (index - position));
@@ -105,8 +105,8 @@ namespace GestureEngine.Features
 
                     for (int j = 0; j < N; j++)
                     {
-                        // Skips the CRLF that ends the previous line so the next field start lands on
-                        // the row's first value.
+                        // Skips the CRLF that ends the previous line so the next field start lands
+                        // on the row's first value.
                         index += +2;
                         double[] features = new double[m_TotalFeatures];
                         for (int k = 0; k < m_TotalFeatures; k++)
