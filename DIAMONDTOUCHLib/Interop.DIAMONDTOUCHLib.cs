@@ -63,8 +63,8 @@ namespace DIAMONDTOUCHLib {
     
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("FEF03185-7435-4BA1-9E44-6C09F2C21809")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(34)))]
-    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | global::System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
+    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("DIAMONDTOUCHLib._DDiamondTouchEvents\0\0")]
     public partial class DiamondTouchClass : DIAMONDTOUCHLib._DDiamondTouch, DiamondTouch, _DDiamondTouchEvents_Event {
         
@@ -212,14 +212,14 @@ namespace DIAMONDTOUCHLib {
     }
     
     /// <summary>
-    /// Dispatch-only COM interface (InterfaceType 2), so every call goes through IDispatch by the
+    /// Dispatch-only COM interface, so every call goes through IDispatch by the
     /// DispId on each member; the DispIds, not the method order, are what must match the control,
     /// and the same numbers are repeated on DiamondTouchClass.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [global::System.Runtime.InteropServices.GuidAttribute("5C8D58A8-AFBA-4A1D-976E-6E4FB03717F7")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4112)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface _DDiamondTouch {
         [global::System.Runtime.InteropServices.DispIdAttribute(1)]
         bool EventSignalEnable { get; set; }
@@ -351,8 +351,8 @@ namespace DIAMONDTOUCHLib {
     /// argument order tie a fired event to a method here.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]
-    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [global::System.Runtime.InteropServices.GuidAttribute("253C9BBF-1777-4781-ADE8-270CD9BDC258")]
     public interface _DDiamondTouchEvents {
         

@@ -1,23 +1,20 @@
 using System;
 using System.Runtime.InteropServices;
-using IComConnectionPoint = System.Runtime.InteropServices.ComTypes.IConnectionPoint;
-using UCOMIConnectionPointContainer = System.Runtime.InteropServices.ComTypes.IConnectionPointContainer;
+using System.Runtime.InteropServices.ComTypes;
 
 namespace DIAMONDTOUCHLib
 {
     sealed partial class _DDiamondTouchEvents_EventProvider : _DDiamondTouchEvents_Event, IDisposable
     {
-        UCOMIConnectionPointContainer m_ConnectionPointContainer;
+        IConnectionPointContainer m_ConnectionPointContainer;
         System.Collections.ArrayList m_aEventSinkHelpers;
-        IComConnectionPoint m_ConnectionPoint;
+        IConnectionPoint m_ConnectionPoint;
 
         private void Init()
         {
-            IComConnectionPoint pCP;
-            Guid m_Guid = new
+            Guid eventsGuid = new
         Guid(new byte[]{191,155,60,37,119,23,129,71,173,232,39,12,217,189,194,88});
-            m_ConnectionPointContainer.FindConnectionPoint(ref m_Guid, out pCP);
-            m_ConnectionPoint = (IComConnectionPoint)pCP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -140,7 +137,7 @@ namespace DIAMONDTOUCHLib
         {
             // The cast throws if the object is not a connection point container. No connection is
             // made until a handler is added.
-            m_ConnectionPointContainer = (UCOMIConnectionPointContainer)objToConvert;
+            m_ConnectionPointContainer = (IConnectionPointContainer)objToConvert;
         }
 
         public void Dispose()
