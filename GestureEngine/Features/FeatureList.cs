@@ -13,7 +13,8 @@ namespace GestureEngine.Features
     {
         /// <summary>
         /// Values are indices into the feature vector; the posture file must list Mu and Sigma
-        /// columns in this same order, and the examiner reads indices 11, 12 and 8 directly.
+        /// columns in this same order, and the examiner's rules read BoxLength1, BoxLength2 and
+        /// SegmentCountTot.
         /// </summary>
         SegmentMaxLength1 = 0,
         SegmentMaxLength2 = 1,

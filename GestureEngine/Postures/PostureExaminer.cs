@@ -71,11 +71,11 @@ namespace GestureEngine.Postures
             }
 
             // hard coded constraints based on the number of features expected the analyzer to have.
-            if (m_ArmIndex != -1 && e.m_features[11] < 300000)
+            if (m_ArmIndex != -1 && e.m_features[(int)FeatureList.BoxLength1] < 300000)
                 PostureResults[m_ArmIndex] = 0.0f;
             if (m_FiveFingerIndex != -1 && e.m_features[(int)FeatureList.SegmentCountTot] < 6)
                 PostureResults[m_FiveFingerIndex] = 0.0f;
-            if (m_ChopIndex != -1 && e.m_features[12] > 85000)
+            if (m_ChopIndex != -1 && e.m_features[(int)FeatureList.BoxLength2] > 85000)
                 PostureResults[m_ChopIndex] = 0.0f;
 
             // The first posture seeds the maximum even when disabled, so index 0 comes back if
@@ -107,13 +107,12 @@ namespace GestureEngine.Postures
             Matrix oMt = oM.Clone();
             oMt.Transpose();
 
-            Matrix resultMatrix = new Matrix(1, 1);
-            resultMatrix = oM * Sigma.Inverse() * oMt;
+            Matrix resultMatrix = oM * Sigma.Inverse() * oMt;
             resultMatrix.Multiply(-0.5f);
             
             // Density = exp(-0.5 d' Sigma^-1 d) / ((2 pi)^(n/2) sqrt(det Sigma)), where n is the
             // feature count.
-            double result = (1.0 / (Math.Pow(2.0 * Math.PI, (double)m_TotalFeatures / 2.0) *
+            double result = (1.0 / (Math.Pow(2.0 * Math.PI, m_TotalFeatures / 2.0) *
                         Math.Pow(Sigma.Determinant(), 0.5))) * Math.Exp(resultMatrix[0, 0]);
             return result;
         }
