@@ -248,7 +248,7 @@ namespace GestureEngine.Features
                 SegAL2 /= SegC2;
             }
             // SegN counts samples from both axes, so SegSDA is spread over all of them.
-            if ((double)0 < SegN)
+            if (0 < SegN)
                 SegSDA /= SegN;
             #endregion Y1
             BoxL1 = e.right - e.left;

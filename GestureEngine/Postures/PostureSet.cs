@@ -49,14 +49,14 @@ namespace GestureEngine.Postures
             // The header holds the posture count, then the feature count, each ended by a space.
             ed_pos = tmp.IndexOf(' ', st_pos);
             value = int.Parse(tmp.Substring(st_pos, ed_pos - st_pos));
-            m_TotalPostures = (int)value;
+            m_TotalPostures = value;
             // Every posture starts enabled.
             m_TotalEnabled = m_TotalPostures;
             st_pos = ed_pos + 1;
 
             ed_pos = tmp.IndexOf(' ', st_pos);
             value = int.Parse(tmp.Substring(st_pos, ed_pos - st_pos));
-            m_TotalFeatures = (int)value;
+            m_TotalFeatures = value;
 
             m_Postures = new Posture[m_TotalPostures];
 
@@ -83,7 +83,7 @@ namespace GestureEngine.Postures
                     st_pos = ed_pos + 1;
                     ed_pos = tmp.IndexOf(' ', st_pos);
                     double dvalue = double.Parse(tmp.Substring(st_pos, ed_pos - st_pos));
-                    m_Postures[i].Mu[0, j] = (double)dvalue;
+                    m_Postures[i].Mu[0, j] = dvalue;
                 }
                 // Skips the line break and the label line before the Sigma values.
                 ed_pos += 8;
@@ -94,7 +94,7 @@ namespace GestureEngine.Postures
                         st_pos = ed_pos + 1;
                         ed_pos = tmp.IndexOf(' ', st_pos);
                         double dvalue = double.Parse(tmp.Substring(st_pos, ed_pos - st_pos));
-                        m_Postures[i].Sigma[j, k] = (double)dvalue;
+                        m_Postures[i].Sigma[j, k] = dvalue;
                     }
                     // Moves past the extra character at the end of each Sigma row.
                     ed_pos += 1;
