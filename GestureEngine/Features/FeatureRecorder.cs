@@ -88,34 +88,30 @@ namespace GestureEngine.Features
                     int position = 0;
                     int index = str.IndexOf(' ');
                     string str2 = str.Substring(position, (index - position));
-                    int num = int.Parse(str2);
-                    m_user = num;
+                    m_user = int.Parse(str2);
 
                     position = index + 1;
                     index = str.IndexOf(' ', position);
                     str2 = str.Substring(position, (index - position));
-                    num = int.Parse(str2);
-                    m_TotalFeatures = num;
+                    m_TotalFeatures = int.Parse(str2);
 
                     position = index + 1;
                     index = str.IndexOf(' ', position);
                     str2 = str.Substring(position, (index - position));
-                    num = int.Parse(str2);
-                    int N = num;
+                    int N = int.Parse(str2);
 
                     for (int j = 0; j < N; j++)
                     {
                         // Skips the CRLF that ends the previous line so the next field start lands
                         // on the row's first value.
-                        index += +2;
+                        index += 2;
                         double[] features = new double[m_TotalFeatures];
                         for (int k = 0; k < m_TotalFeatures; k++)
                         {
                             position = index + 1;
                             index = str.IndexOf(' ', position);
                             str2 = str.Substring(position, (index - position));
-                            double num2 = double.Parse(str2);
-                            features[k] = num2;
+                            features[k] = double.Parse(str2);
                         }
                         m_RecordedFeatures.Add(features);
                     }
