@@ -180,7 +180,7 @@ namespace GestureEngine.Postures
             // -1 marks that no runner-up has been chosen yet; absolute differences are never
             // negative, so it cannot collide with a real distance.
             double dblDistance = -1.0;
-            int resultDistance = 0;
+            int runnerUpIndex = 0;
             // Finds the runner-up: the score closest to the winning one. With a single posture it
             // stays at index 0, the winner itself.
             for (int i = 0; i < resultArray.Length; i++)
@@ -191,22 +191,22 @@ namespace GestureEngine.Postures
                     if (-1 == dblDistance)
                     {
                         dblDistance = dtmpDistance;
-                        resultDistance = i;
+                        runnerUpIndex = i;
                     }
                     else if (dtmpDistance < dblDistance)
                     {
                         dblDistance = dtmpDistance;
-                        resultDistance = i;
+                        runnerUpIndex = i;
                     }
                 }
             }
 
             // Both scores must be positive, since disabled postures score -1 and rule-suppressed
             // ones score 0. Example: 0.2 and 0.5 give a ratio of 0.4.
-            if (resultArray[maxResult] > 0 && resultArray[resultDistance] > 0)
+            if (resultArray[maxResult] > 0 && resultArray[runnerUpIndex] > 0)
             {
-                double dblRatio = Math.Min(resultArray[maxResult], resultArray[resultDistance]) /
-                                  Math.Max(resultArray[maxResult], resultArray[resultDistance]);
+                double dblRatio = Math.Min(resultArray[maxResult], resultArray[runnerUpIndex]) /
+                                  Math.Max(resultArray[maxResult], resultArray[runnerUpIndex]);
                 // Down and up events always report the winner so every touch begins and ends with
                 // a posture.
                 if (dblRatio < POSTURETHRESHOLD ||
