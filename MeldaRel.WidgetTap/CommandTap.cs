@@ -150,7 +150,7 @@ namespace MeldaRel.WidgetTap
 		/// <summary>
 		/// Subclasses pass false to skip the inner lookup and act on their own handle.
 		/// </summary>
-		protected CommandTap(Point desktopLocation, [MarshalAs(UnmanagedType.U1)]bool redirect) : base(desktopLocation)
+		protected CommandTap(Point desktopLocation, bool redirect) : base(desktopLocation)
 		{
 			if(redirect)
 			{
@@ -158,7 +158,7 @@ namespace MeldaRel.WidgetTap
 			}
 		}
 
-		protected CommandTap(Path path, [MarshalAs(UnmanagedType.U1)]bool redirect) : base(path)
+		protected CommandTap(Path path, bool redirect) : base(path)
 		{
 			if(redirect)
 			{
@@ -166,7 +166,7 @@ namespace MeldaRel.WidgetTap
 			}
 		}
 
-		protected CommandTap(IntPtr windowHandle, [MarshalAs(UnmanagedType.U1)]bool redirect) : base(windowHandle)
+		protected CommandTap(IntPtr windowHandle, bool redirect) : base(windowHandle)
 		{
 			if(redirect)
 			{

@@ -435,7 +435,7 @@ namespace MeldaRel.WidgetTap
 			/// <param name="escapingChar">The escaping character</param>
 			/// <param name="delimiterChar">The delimiter character</param>
 			/// <returns>The index just past the delimiter, or the length of the string if there is none</returns>
-			protected static int GetStartOfNextDelimitedComponent(string s, int startIndex, [MarshalAs(UnmanagedType.U2)] char escapingChar, [MarshalAs(UnmanagedType.U2)] char delimiterChar)
+			protected static int GetStartOfNextDelimitedComponent(string s, int startIndex, char escapingChar, char delimiterChar)
 			{
 				for(int i=startIndex; i < s.Length; ++i)
 				{
@@ -467,7 +467,7 @@ namespace MeldaRel.WidgetTap
 			/// <remarks>
 			/// An escaped delimiter loses its escaping character; other escaped characters keep it.
 			/// </remarks>
-			protected static string ExtractComponent(string s, int startIndex, int startIndexOfNextComponent, [MarshalAs(UnmanagedType.U2)] char escapingChar, [MarshalAs(UnmanagedType.U2)] char delimiterChar)
+			protected static string ExtractComponent(string s, int startIndex, int startIndexOfNextComponent, char escapingChar, char delimiterChar)
 			{
 				// The end index arrives pointing just past the delimiter, so step back one to
 				// leave the delimiter out. When it equals the string length, a delimiter that ends
@@ -511,7 +511,7 @@ namespace MeldaRel.WidgetTap
 			/// <param name="escapingChar">The escaping character to insert</param>
 			/// <param name="escapableChars">The characters that need escaping</param>
 			/// <returns>The escaped string</returns>
-			protected static string EscapeComponent(string s, [MarshalAs(UnmanagedType.U2)] char escapingChar, char[] escapableChars)
+			protected static string EscapeComponent(string s, char escapingChar, char[] escapableChars)
 			{
 				// Each escapable character gets one escaping character in front of it. For
 				// example, "a.b" becomes "a\.b", which is one character longer.
@@ -756,7 +756,6 @@ namespace MeldaRel.WidgetTap
 		/// </remarks>
 		/// <param name="windowHandle">The window handle to test</param>
 		/// <returns>A <c>boolean</c> indicating whether the window matches or not.</returns>
-		[return: MarshalAs(UnmanagedType.U1)]
 		public bool MatchWindow(IntPtr windowHandle)
 		{
 			return MatchWindow(windowHandle,false);
@@ -776,8 +775,7 @@ namespace MeldaRel.WidgetTap
 		/// <param name="processAlreadyChecked">A boolean value indicating that the process component
 		/// has already been checked</param>
 		/// <returns>A <c>boolean</c> indicating whether the window matches or not.</returns>
-		[return: MarshalAs(UnmanagedType.U1)]
-		protected bool MatchWindow(IntPtr windowHandle, [MarshalAs(UnmanagedType.U1)] bool processAlreadyChecked)
+		protected bool MatchWindow(IntPtr windowHandle, bool processAlreadyChecked)
 		{
 			// The process has already been checked...
 			if(!processAlreadyChecked && !ignoreProcess)
@@ -1016,9 +1014,7 @@ namespace MeldaRel.WidgetTap
 		/// </remarks>
 		public bool IgnoreProcess
 		{
-			[return: MarshalAs(UnmanagedType.U1)]
 			get{ return ignoreProcess;}
-			[param: MarshalAs(UnmanagedType.U1)]
 			set{ ignoreProcess=value;}
 		}
 
@@ -1032,9 +1028,7 @@ namespace MeldaRel.WidgetTap
 		/// </remarks>
 		public bool IgnoreParts
 		{
-			[return: MarshalAs(UnmanagedType.U1)]
 			get{ return ignoreParts;}
-			[param: MarshalAs(UnmanagedType.U1)]
 			set{ ignoreParts=value;}
 		}
 
@@ -1048,9 +1042,7 @@ namespace MeldaRel.WidgetTap
 		/// </remarks>
 		public bool IgnoreLightweightParts
 		{
-			[return: MarshalAs(UnmanagedType.U1)]
 			get{ return ignoreLightweightParts;}
-			[param: MarshalAs(UnmanagedType.U1)]
 			set{ ignoreLightweightParts=value;}
 		}
 
@@ -1152,9 +1144,7 @@ namespace MeldaRel.WidgetTap
 			/// </summary>
 			public bool IgnoreControlID
 			{
-				[return: MarshalAs(UnmanagedType.U1)]
 				get { return ignoreControlID;}
-				[param: MarshalAs(UnmanagedType.U1)]
 				set { ignoreControlID=value;}
 			}
 
@@ -1163,9 +1153,7 @@ namespace MeldaRel.WidgetTap
 			/// </summary>
 			public bool IgnoreZIndex
 			{
-				[return: MarshalAs(UnmanagedType.U1)]
 				get { return ignoreZIndex;}
-				[param: MarshalAs(UnmanagedType.U1)]
 				set { ignoreZIndex=value;}
 			}
 
@@ -1174,9 +1162,7 @@ namespace MeldaRel.WidgetTap
 			/// </summary>
 			public bool IgnoreText
 			{
-				[return: MarshalAs(UnmanagedType.U1)]
 				get { return ignoreText;}
-				[param: MarshalAs(UnmanagedType.U1)]
 				set { ignoreText=value;}
 			}
 
@@ -1185,9 +1171,7 @@ namespace MeldaRel.WidgetTap
 			/// </summary>
 			public bool IgnoreClassName
 			{
-				[return: MarshalAs(UnmanagedType.U1)]
 				get { return ignoreClassName;}
-				[param: MarshalAs(UnmanagedType.U1)]
 				set { ignoreClassName=value;}
 			}
 
@@ -1380,7 +1364,6 @@ namespace MeldaRel.WidgetTap
 				return grammar.FormatPartFromPieces(pieces);
 			}
 
-			[return: MarshalAs(UnmanagedType.U1)]
 			public bool MatchWindow(IntPtr windowHandle)
 			{
 				// A handle that no longer names a window raises DestroyedException rather than

@@ -241,7 +241,7 @@ namespace MeldaRel.WidgetTap
             /// only be set on an existing window.
             /// </summary>
             public Highlighter(
-				[MarshalAs(UnmanagedType.U1)]bool trackMouse,
+				bool trackMouse,
 				Type tapType
 				)
             {
@@ -456,7 +456,6 @@ namespace MeldaRel.WidgetTap
 			}
 
 
-			[return:MarshalAs(UnmanagedType.U1)]
 			protected bool UpdateTarget(IntPtr newTarget)
 			{
 				IntPtr oldTarget = this.target;
@@ -601,7 +600,6 @@ namespace MeldaRel.WidgetTap
 			/// <summary>
 			/// Any exception while looking up ancestry or tap type counts as not acceptable.
 			/// </summary>
-			[return:MarshalAs(UnmanagedType.U1)]
 			protected virtual bool WindowIsAcceptable(IntPtr windowHandle)
 			{
 				try
@@ -840,7 +838,7 @@ namespace MeldaRel.WidgetTap
                 return node;
             }
 
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+            protected override void Dispose(bool disposing)
             {
                 if (disposing && components != null)
                 {

@@ -222,7 +222,7 @@ namespace MeldaRel.WidgetTap
 		/// Passing false leaves innerTap null, so the subclass must override Minimum, Maximum and
 		/// Value or they throw.
 		/// </summary>
-		protected RangeTap(Point desktopLocation, [MarshalAs(UnmanagedType.U1)]bool redirect) : base(desktopLocation)
+		protected RangeTap(Point desktopLocation, bool redirect) : base(desktopLocation)
 		{
 			if(redirect)
 			{
@@ -230,7 +230,7 @@ namespace MeldaRel.WidgetTap
 			}
 		}
 
-		protected RangeTap(Path path, [MarshalAs(UnmanagedType.U1)]bool redirect) : base(path)
+		protected RangeTap(Path path, bool redirect) : base(path)
 		{
 			if(redirect)
 			{
@@ -238,7 +238,7 @@ namespace MeldaRel.WidgetTap
 			}
 		}
 
-		protected RangeTap(IntPtr windowHandle, [MarshalAs(UnmanagedType.U1)]bool redirect) : base(windowHandle)
+		protected RangeTap(IntPtr windowHandle, bool redirect) : base(windowHandle)
 		{
 			if(redirect)
 			{
