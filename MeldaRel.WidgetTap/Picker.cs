@@ -273,8 +273,7 @@ namespace MeldaRel.WidgetTap
 
 				base.CreateControl();
 
-				IntPtr hwnd = this.Handle;
-				Helpers.Win32Helper.SetTransparentExtendedStyle(hwnd, true);
+				Helpers.Win32Helper.SetTransparentExtendedStyle(this.Handle, true);
 
 				this.trackTimer = new Timer();
 				// Cursor is polled every 50 ms rather than through mouse messages, which go to the
@@ -313,7 +312,7 @@ namespace MeldaRel.WidgetTap
 			{
 				// Nothing is drawn when the current window is not acceptable, leaving the overlay
 				// invisible.
-				if(showTarget && null != (object)borderPen)
+				if(showTarget && null != borderPen)
 				{
 					Rectangle rectangle = this.ClientRectangle;
 					e.Graphics.DrawRectangle(borderPen, rectangle);
@@ -382,10 +381,8 @@ namespace MeldaRel.WidgetTap
 				// after a pick or cancel.
 				if(IntPtr.Zero == oldForegroundWindow)
 				{
-					IntPtr foregroundWindow
+					this.oldForegroundWindow
 						= Helpers.Win32Helper.GetForegroundWindow();
-
-					this.oldForegroundWindow = foregroundWindow;
 				}
 
 				trackTimer.Enabled = trackMouse;
@@ -405,8 +402,7 @@ namespace MeldaRel.WidgetTap
 					Helpers.Win32Helper.RedrawWindow(target);
 
 					Show();
-					IntPtr thisWindow = this.Handle;
-					Helpers.Win32Helper.ActivateWindow(thisWindow);
+					Helpers.Win32Helper.ActivateWindow(this.Handle);
 				}
 			}
 
@@ -485,9 +481,7 @@ namespace MeldaRel.WidgetTap
 					IntPtr previousInZOrder
 						= Helpers.Win32Helper.GetPreviousWindowInZOrder(root);
 
-					IntPtr thisWindow = this.Handle;
-
-					Helpers.Win32Helper.PositionWindow(thisWindow, previousInZOrder, desktopBounds);
+					Helpers.Win32Helper.PositionWindow(this.Handle, previousInZOrder, desktopBounds);
 
 					// Both old and new targets repaint to wipe any border left on them.
 					Helpers.Win32Helper.RedrawWindow(oldTarget);
@@ -534,7 +528,7 @@ namespace MeldaRel.WidgetTap
 						this.repaintCount
 							= 1;
 
-						if(null != (object)borderPen)
+						if(null != borderPen)
 						{
 							Graphics graphics = CreateGraphics();
 
@@ -555,7 +549,7 @@ namespace MeldaRel.WidgetTap
 
 			protected virtual void OnBeginPick(EventArgs e)
 			{
-				if(null != (object)BeginPick)
+				if(null != BeginPick)
 				{
 					BeginPick(this, e);
 				}
@@ -590,7 +584,7 @@ namespace MeldaRel.WidgetTap
 
 			protected virtual void OnCancelPick(EventArgs e)
 			{
-				if(null != (object)CancelPick)
+				if(null != CancelPick)
 				{
 					CancelPick(this, e);
 				}
