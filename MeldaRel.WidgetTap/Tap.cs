@@ -178,7 +178,7 @@ namespace MeldaRel.WidgetTap {
 
         protected TapCollection cachedChildren;
 
-        public static global::System.Type GetTapType(global::System.IntPtr windowHandle) {
+        public static Type GetTapType(IntPtr windowHandle) {
             // The lock keeps one thread from clearing and refilling the list while another thread
             // iterates it.
             Monitor.Enter(configFileContents);
