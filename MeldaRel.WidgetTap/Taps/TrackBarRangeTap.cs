@@ -62,19 +62,19 @@ namespace MeldaRel.WidgetTap.Taps
 
 			set
 			{
-				int WM_SCROLL = WM_HSCROLL;
+				int scrollMessage = WM_HSCROLL;
 				// A vertical track bar is set with the value mirrored across the range, e.g. range
 				// 0..10 and value 3 gives position 7, and the parent is notified with WM_VSCROLL.
 				if ( ( TBS_VERT & Win32Helper.GetWindowStyle( windowHandle ) ) == TBS_VERT )
 				{
 					value = Maximum - value + Minimum;
-					WM_SCROLL = WM_VSCROLL;
+					scrollMessage = WM_VSCROLL;
 				}
 				// A wParam of 1 asks the control to redraw at the new position.
 				helper.SendMessage( TBM_SETPOS, 1, value );
 				// Sends the parent an end-of-track scroll notice, as a finished user drag would,
 				// so the owning application sees the change.
-				helper.SendParentMessage( WM_SCROLL, HeavyweightHelper.MakeWParam( TB_ENDTRACK, 0 ), windowHandle.ToInt32() );
+				helper.SendParentMessage( scrollMessage, HeavyweightHelper.MakeWParam( TB_ENDTRACK, 0 ), windowHandle.ToInt32() );
 			}
 		}
 	}
