@@ -140,8 +140,7 @@ namespace GsiDemo
                     int end = dat.IndexOf(',');
                     String substr = dat.Substring(start, end - start);
                     Console.WriteLine("Total Mappings: " + substr);
-                    int total = int.Parse(substr);
-                    this.TotalMappings = total;
+                    this.TotalMappings = int.Parse(substr);
                     // Skips the count line and its CRLF so that start points at the first header
                     // line.
                     start = dat.IndexOf("\r\n") + 2;
@@ -149,7 +148,6 @@ namespace GsiDemo
                     for (int i = 0; i < this.TotalMappings; i++)
                     {
                         // Header: Ending Strings with a comma leaves an empty string term after last character
-                        int StartMappingIndex = 0;
                         end = dat.IndexOf("\r\n", start);
                         substr = dat.Substring(start, end - start);
                         Console.WriteLine("Mapping Header: " + substr);
@@ -160,25 +158,25 @@ namespace GsiDemo
                         // Header field order: InvertInput, isContinuous, isSizing,
                         // isBimanualSelection, Name, speech count, key count. This must match
                         // GsiMapping.Print.
-                        for (int inde = 0; inde < 7; inde++)
+                        for (int field = 0; field < 7; field++)
                         {
                             end = substr.IndexOf(',', CurrStart);
                             String SubstrS = substr.Substring(CurrStart, end - CurrStart);
-                            switch (inde)
+                            switch (field)
                             {
-                                case 0: { bool result = bool.Parse(SubstrS); Mappings[i].InvertInput = result; }
+                                case 0: { Mappings[i].InvertInput = bool.Parse(SubstrS); }
                                     break;
-                                case 1: { bool result = bool.Parse(SubstrS); Mappings[i].isContinuous = result; }
+                                case 1: { Mappings[i].isContinuous = bool.Parse(SubstrS); }
                                     break;
-                                case 2: { bool result = bool.Parse(SubstrS); Mappings[i].isSizing = result; }
+                                case 2: { Mappings[i].isSizing = bool.Parse(SubstrS); }
                                     break;
-                                case 3: { bool result = bool.Parse(SubstrS); Mappings[i].isBimanualSelection = result; }
+                                case 3: { Mappings[i].isBimanualSelection = bool.Parse(SubstrS); }
                                     break;
                                 case 4: { Mappings[i].Name = SubstrS; }
                                     break;
-                                case 5: { int result = int.Parse(SubstrS); TotalSpeechGestureEvents = result; }
+                                case 5: { TotalSpeechGestureEvents = int.Parse(SubstrS); }
                                     break;
-                                case 6: { int result = int.Parse(SubstrS); TotalKeyMouseEvents = result; }
+                                case 6: { TotalKeyMouseEvents = int.Parse(SubstrS); }
                                     break;
                             }
                             CurrStart = end + 1;
