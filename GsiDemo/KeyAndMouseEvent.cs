@@ -115,44 +115,34 @@ namespace GsiDemo
             {
                 end = s.IndexOf(',', start);
                 String substr = s.Substring(start, end - start);
-                int result;
                 switch (i)
                 {
                     case 0:
-                        result = int.Parse(substr);
-                        e.Type = (KeyAndMouseEventType)result;
+                        e.Type = (KeyAndMouseEventType)int.Parse(substr);
                         break;
                     case 1:
-                        result = int.Parse(substr);
-                        e.X = result;
+                        e.X = int.Parse(substr);
                         break;
                     case 2:
-                        result = int.Parse(substr);
-                        e.Y = result;
+                        e.Y = int.Parse(substr);
                         break;
                     case 3:
-                        result = int.Parse(substr);
-                        e.Button = (MouseButtons)result;
+                        e.Button = (MouseButtons)int.Parse(substr);
                         break;
                     case 4:
-                        bool bool_result = bool.Parse(substr);
-                        e.WheelDown = bool_result;
+                        e.WheelDown = bool.Parse(substr);
                         break;
                     case 5:
-                        result = int.Parse(substr);
-                        e.MouseEventFlag = (win32old.MOUSEEVENTF)result;
+                        e.MouseEventFlag = (win32old.MOUSEEVENTF)int.Parse(substr);
                         break;
                     case 6:
-                        result = int.Parse(substr);
-                        e.WaitTimeMs = result;
+                        e.WaitTimeMs = int.Parse(substr);
                         break;
                     case 7:
-                        result = int.Parse(substr);
-                        e.ScanCode = result;
+                        e.ScanCode = int.Parse(substr);
                         break;
                     case 8:
-                        uint uint_result = uint.Parse(substr);
-                        e.WindowHandle = uint_result;
+                        e.WindowHandle = uint.Parse(substr);
                         break;
                     case 9:
                         // Handles a path that holds one comma. If the character after the comma is
@@ -168,8 +158,7 @@ namespace GsiDemo
                         e.RelativeToPath = substr;
                         break;
                     case 10:
-                        result = int.Parse(substr);
-                        e.Key = (Keys)result;
+                        e.Key = (Keys)int.Parse(substr);
                         break;
                 }
                 start = end+1;
