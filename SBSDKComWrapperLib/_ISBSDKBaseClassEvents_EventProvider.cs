@@ -35,14 +35,12 @@ namespace SBSDKComWrapperLib
         /// </summary>
         private void Init()
         {
-            UCOMIConnectionPoint pCP = null;
             // This identifier selects which connection point of the container is used; every sink
             // helper in this class is advised on that single point.
             Guid g = new Guid(0xE5414F79, 0x475C, 0x47CD, 0x87, 0xAE, 0x11, 0x6C, 0xA1, 0x93, 0xBF, 0x15);
             // A failing HRESULT from FindConnectionPoint surfaces as an exception before anything
             // is assigned, so m_ConnectionPoint stays null and the next add runs Init again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((UCOMIConnectionPoint)(pCP));
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
             // Init always starts a fresh empty list, because the list was dropped together with
             // the connection point when the last handler was removed.
             this.m_aEventSinkHelpers = new ArrayList();

@@ -22,15 +22,13 @@ namespace SBSDKComWrapperLib
 		/// </summary>
 		private void Init()
 		{
-			System.Runtime.InteropServices.UCOMIConnectionPoint tmp = null;
 			// The event interface id as 16 raw bytes. The Guid constructor throws
 			// ArgumentException for any other length.
-			System.Guid tmp2 = new System.Guid(new byte[] { 39, 198, 192, 232, 160, 44, 215, 78, 156, 185, 164, 79, 96, 13, 61, 118 });
+			System.Guid eventsGuid = new System.Guid(new byte[] { 39, 198, 192, 232, 160, 44, 215, 78, 156, 185, 164, 79, 96, 13, 61, 118 });
 
 			// A failed lookup throws here, before either field is assigned. m_ConnectionPoint then
 			// stays null and the next add tries again.
-			m_ConnectionPointContainer.FindConnectionPoint(ref  tmp2, out tmp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.UCOMIConnectionPoint)tmp;
+			m_ConnectionPointContainer.FindConnectionPoint(ref  eventsGuid, out m_ConnectionPoint);
 			// The list starts empty on each connect, so entries from a released connection point
 			// are never carried over.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -53,18 +51,18 @@ namespace SBSDKComWrapperLib
 					// connection point.
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
 				// Advise runs before anything is stored. If it throws, the sink never reaches the
 				// list and no cookie exists that would need an Unadvise.
-				m_ConnectionPoint.Advise(tmp, out tmp2);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				// Unadvise accepts only this cookie, so it must stay with the sink that owns it.
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnKeyboardDelegate = handler;
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnKeyboardDelegate = handler;
 				// The remove path and its last-sink check both count list entries, so a sink joins
 				// the list only after Advise has succeeded.
-				m_aEventSinkHelpers.Add(tmp);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -87,23 +85,23 @@ namespace SBSDKComWrapperLib
 				// events share one connection point. Example: one OnKeyboard sink and one OnPen
 				// sink give 2, so removing the keyboard handler keeps the point. Removing the pen
 				// handler later sees 1 and releases it.
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
 					// Delegate equality compares target and method, so a new delegate built over
 					// the same object and method still matches the stored one.
-					if ((null != tmp3.m_OnKeyboardDelegate) && tmp3.m_OnKeyboardDelegate.Equals(handler))
+					if ((null != sinkHelper.m_OnKeyboardDelegate) && sinkHelper.m_OnKeyboardDelegate.Equals(handler))
 					{
 						// The sink leaves the list before Unadvise, so it is gone from the list
 						// even if Unadvise throws.
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						// Only the first match is removed. Breaking at once also means the indexes
 						// shifted by RemoveAt are never read.
-						if (tmp > 1)
+						if (count > 1)
 						{
 							break;
 						}
@@ -119,7 +117,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -143,13 +141,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnFloatMouseDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnFloatMouseDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -166,17 +164,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnFloatMouseDelegate) && tmp3.m_OnFloatMouseDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnFloatMouseDelegate) && sinkHelper.m_OnFloatMouseDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -189,7 +187,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -211,13 +209,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnMiddleMouseDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnMiddleMouseDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -233,17 +231,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnMiddleMouseDelegate) && tmp3.m_OnMiddleMouseDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnMiddleMouseDelegate) && sinkHelper.m_OnMiddleMouseDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -256,7 +254,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -278,13 +276,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnRightMouseDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnRightMouseDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -301,17 +299,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnRightMouseDelegate) && tmp3.m_OnRightMouseDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnRightMouseDelegate) && sinkHelper.m_OnRightMouseDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -324,7 +322,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -346,13 +344,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnDViTMultiPointerModeDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnDViTMultiPointerModeDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -368,17 +366,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnDViTMultiPointerModeDelegate) && tmp3.m_OnDViTMultiPointerModeDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnDViTMultiPointerModeDelegate) && sinkHelper.m_OnDViTMultiPointerModeDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -391,7 +389,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -413,13 +411,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnDViTAspectRatioAndDeltaAnglesDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnDViTAspectRatioAndDeltaAnglesDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -436,17 +434,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnDViTAspectRatioAndDeltaAnglesDelegate) && tmp3.m_OnDViTAspectRatioAndDeltaAnglesDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnDViTAspectRatioAndDeltaAnglesDelegate) && sinkHelper.m_OnDViTAspectRatioAndDeltaAnglesDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -459,7 +457,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -481,13 +479,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnDViTRawWidthHeightDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnDViTRawWidthHeightDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -504,17 +502,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnDViTRawWidthHeightDelegate) && tmp3.m_OnDViTRawWidthHeightDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnDViTRawWidthHeightDelegate) && sinkHelper.m_OnDViTRawWidthHeightDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -527,7 +525,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -549,13 +547,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnDViTTrackerDataDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnDViTTrackerDataDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -571,17 +569,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnDViTTrackerDataDelegate) && tmp3.m_OnDViTTrackerDataDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnDViTTrackerDataDelegate) && sinkHelper.m_OnDViTTrackerDataDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -594,7 +592,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -616,13 +614,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnXYUpRawDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnXYUpRawDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -638,17 +636,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnXYUpRawDelegate) && tmp3.m_OnXYUpRawDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnXYUpRawDelegate) && sinkHelper.m_OnXYUpRawDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -661,7 +659,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -683,13 +681,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnXYMoveRawDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnXYMoveRawDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -705,17 +703,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnXYMoveRawDelegate) && tmp3.m_OnXYMoveRawDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnXYMoveRawDelegate) && sinkHelper.m_OnXYMoveRawDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -728,7 +726,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -750,13 +748,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnXYDownRawDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnXYDownRawDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -772,17 +770,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnXYDownRawDelegate) && tmp3.m_OnXYDownRawDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnXYDownRawDelegate) && sinkHelper.m_OnXYDownRawDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -795,7 +793,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -817,13 +815,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnSBSDKBoardStatusChangeDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnSBSDKBoardStatusChangeDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -839,17 +837,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnSBSDKBoardStatusChangeDelegate) && tmp3.m_OnSBSDKBoardStatusChangeDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnSBSDKBoardStatusChangeDelegate) && sinkHelper.m_OnSBSDKBoardStatusChangeDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -862,7 +860,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -884,13 +882,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnClearDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnClearDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -907,17 +905,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnClearDelegate) && tmp3.m_OnClearDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnClearDelegate) && sinkHelper.m_OnClearDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -930,7 +928,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -952,13 +950,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnPreviousDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnPreviousDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -974,17 +972,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnPreviousDelegate) && tmp3.m_OnPreviousDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnPreviousDelegate) && sinkHelper.m_OnPreviousDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -997,7 +995,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1019,13 +1017,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnNextDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnNextDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1041,17 +1039,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnNextDelegate) && tmp3.m_OnNextDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnNextDelegate) && sinkHelper.m_OnNextDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1064,7 +1062,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1086,13 +1084,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnPrintDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnPrintDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1108,17 +1106,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnPrintDelegate) && tmp3.m_OnPrintDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnPrintDelegate) && sinkHelper.m_OnPrintDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1131,7 +1129,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1153,13 +1151,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnCircleDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnCircleDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1175,17 +1173,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnCircleDelegate) && tmp3.m_OnCircleDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnCircleDelegate) && sinkHelper.m_OnCircleDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1198,7 +1196,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1220,13 +1218,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnLineDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnLineDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1242,17 +1240,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnLineDelegate) && tmp3.m_OnLineDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnLineDelegate) && sinkHelper.m_OnLineDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1265,7 +1263,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1287,13 +1285,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnRectangleDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnRectangleDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1309,17 +1307,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnRectangleDelegate) && tmp3.m_OnRectangleDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnRectangleDelegate) && sinkHelper.m_OnRectangleDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1332,7 +1330,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1354,13 +1352,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnEraserDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnEraserDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1376,17 +1374,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnEraserDelegate) && tmp3.m_OnEraserDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnEraserDelegate) && sinkHelper.m_OnEraserDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1399,7 +1397,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1421,13 +1419,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnPenDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnPenDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1443,17 +1441,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnPenDelegate) && tmp3.m_OnPenDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnPenDelegate) && sinkHelper.m_OnPenDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1466,7 +1464,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1488,13 +1486,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnNoToolDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnNoToolDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1510,17 +1508,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnNoToolDelegate) && tmp3.m_OnNoToolDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnNoToolDelegate) && sinkHelper.m_OnNoToolDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1533,7 +1531,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1555,13 +1553,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnXMLAnnotationDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnXMLAnnotationDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1577,17 +1575,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnXMLAnnotationDelegate) && tmp3.m_OnXMLAnnotationDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnXMLAnnotationDelegate) && sinkHelper.m_OnXMLAnnotationDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1600,7 +1598,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1622,13 +1620,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnXYNonProjectedUpDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnXYNonProjectedUpDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1644,17 +1642,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnXYNonProjectedUpDelegate) && tmp3.m_OnXYNonProjectedUpDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnXYNonProjectedUpDelegate) && sinkHelper.m_OnXYNonProjectedUpDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1667,7 +1665,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1689,13 +1687,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnXYNonProjectedMoveDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnXYNonProjectedMoveDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1711,17 +1709,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnXYNonProjectedMoveDelegate) && tmp3.m_OnXYNonProjectedMoveDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnXYNonProjectedMoveDelegate) && sinkHelper.m_OnXYNonProjectedMoveDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1734,7 +1732,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1756,13 +1754,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnXYNonProjectedDownDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnXYNonProjectedDownDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1778,17 +1776,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnXYNonProjectedDownDelegate) && tmp3.m_OnXYNonProjectedDownDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnXYNonProjectedDownDelegate) && sinkHelper.m_OnXYNonProjectedDownDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1801,7 +1799,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1823,13 +1821,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnXYUpDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnXYUpDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1845,17 +1843,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnXYUpDelegate) && tmp3.m_OnXYUpDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnXYUpDelegate) && sinkHelper.m_OnXYUpDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1868,7 +1866,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1890,13 +1888,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnXYMoveDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnXYMoveDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1913,17 +1911,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnXYMoveDelegate) && tmp3.m_OnXYMoveDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnXYMoveDelegate) && sinkHelper.m_OnXYMoveDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -1936,7 +1934,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
@@ -1958,13 +1956,13 @@ namespace SBSDKComWrapperLib
 				{
 					Init();
 				}
-				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
-				int tmp2 = 0;
+				SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = new SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper();
+				int cookie = 0;
 
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_OnXYDownDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
+				sinkHelper.m_OnXYDownDelegate = handler;
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1981,17 +1979,17 @@ namespace SBSDKComWrapperLib
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmp = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
-				int tmp2 = 0;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
+				int index = 0;
 
-				while (tmp2 < tmp)
+				while (index < count)
 				{
-					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper tmp3 = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[tmp2]);
-					if ((null != tmp3.m_OnXYDownDelegate) && tmp3.m_OnXYDownDelegate.Equals(handler))
+					SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper sinkHelper = (SBSDKComWrapperLib._ISBSDKBaseClassExEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+					if ((null != sinkHelper.m_OnXYDownDelegate) && sinkHelper.m_OnXYDownDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(tmp2);
-						m_ConnectionPoint.Unadvise(tmp3.m_dwCookie);
-						if (tmp > 1)
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						if (count > 1)
 						{
 							break;
 						}
@@ -2004,7 +2002,7 @@ namespace SBSDKComWrapperLib
 						}
 
 					}
-					++tmp2;
+					++index;
 				}
 
 			}
