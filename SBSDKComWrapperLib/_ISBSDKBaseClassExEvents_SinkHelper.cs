@@ -4,7 +4,7 @@ namespace SBSDKComWrapperLib
     /// Sink object for the driver's extended event interface: each callback forwards its arguments
     /// unchanged to the matching delegate field, and a callback whose field is null does nothing.
     /// </summary>
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(default(System.Runtime.InteropServices.ClassInterfaceType))]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public  sealed class _ISBSDKBaseClassExEvents_SinkHelper : _ISBSDKBaseClassExEvents
     {
         /// <summary>
