@@ -13,8 +13,7 @@ namespace Dralevia
         /// </summary>
         private void Init()
         {
-            global::System.Runtime.InteropServices.UCOMIConnectionPoint tmp = null;
-            global::System.Guid tmp2 = new global::System.Guid(new byte[] {
+            global::System.Guid IID_LoggerSubscriptionEvents = new global::System.Guid(new byte[] {
 				108,
 				108,
 				111,
@@ -31,8 +30,7 @@ namespace Dralevia
 				0,
 				0,
 				16});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-            this.m_ConnectionPoint = (global::System.Runtime.InteropServices.UCOMIConnectionPoint)tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_LoggerSubscriptionEvents, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
@@ -47,9 +45,9 @@ namespace Dralevia
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 global::Dralevia.LoggerSubscriptionEvents_SinkHelper SinkHelper = new global::Dralevia.LoggerSubscriptionEvents_SinkHelper();
-                int tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_NotifiedDelegate = value;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -68,17 +66,17 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
-                for (int j = 0; j < i; j++)
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
+                for (int index = 0; index < count; index++)
                 {
-                    global::Dralevia.LoggerSubscriptionEvents_SinkHelper SinkHelper = (global::Dralevia.LoggerSubscriptionEvents_SinkHelper)this.m_aEventSinkHelpers[j];
+                    global::Dralevia.LoggerSubscriptionEvents_SinkHelper SinkHelper = (global::Dralevia.LoggerSubscriptionEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                     if ((SinkHelper.m_NotifiedDelegate != null) && (SinkHelper.m_NotifiedDelegate.Equals(value)))
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(j);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         // This was the only sink. The connection point is released and the fields
                         // are nulled, so a later add starts over through Init.
-                        if (i <= 1)
+                        if (count <= 1)
                         {
                             global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;

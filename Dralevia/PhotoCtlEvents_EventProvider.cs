@@ -14,8 +14,7 @@ namespace Dralevia
         /// </summary>
         private void Init()
         {
-            global::System.Runtime.InteropServices.UCOMIConnectionPoint tmp = null;
-            global::System.Guid tmp2 = new global::System.Guid(new byte[] {
+            global::System.Guid IID_PhotoCtlEvents = new global::System.Guid(new byte[] {
 				108,
 				108,
 				111,
@@ -32,8 +31,7 @@ namespace Dralevia
 				0,
 				0,
 				17});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-            this.m_ConnectionPoint = (global::System.Runtime.InteropServices.UCOMIConnectionPoint)tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_PhotoCtlEvents, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 

@@ -13,8 +13,7 @@ namespace Dralevia
         /// </summary>
         private void Init()
         {
-            global::System.Runtime.InteropServices.UCOMIConnectionPoint tmp = null;
-            global::System.Guid tmp2 = new global::System.Guid(new byte[] {
+            global::System.Guid IID_SDMutexEvents = new global::System.Guid(new byte[] {
 				108,
 				108,
 				111,
@@ -31,8 +30,7 @@ namespace Dralevia
 				0,
 				0,
 				38});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-            this.m_ConnectionPoint = (global::System.Runtime.InteropServices.UCOMIConnectionPoint)tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_SDMutexEvents, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
@@ -47,9 +45,9 @@ namespace Dralevia
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 global::Dralevia.SDMutexEvents_SinkHelper SinkHelper = new global::Dralevia.SDMutexEvents_SinkHelper();
-                int tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_AcquiredDelegate = value;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -67,17 +65,17 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
-                for (int j = 0; j < i; j++)
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
+                for (int index = 0; index < count; index++)
                 {
-                    global::Dralevia.SDMutexEvents_SinkHelper SinkHelper = (global::Dralevia.SDMutexEvents_SinkHelper)this.m_aEventSinkHelpers[j];
+                    global::Dralevia.SDMutexEvents_SinkHelper SinkHelper = (global::Dralevia.SDMutexEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                     if ((SinkHelper.m_AcquiredDelegate != null) && (SinkHelper.m_AcquiredDelegate.Equals(value)))
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(j);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
-                        // i is the count before RemoveAt, so a value of 1 means the list is now
+                        // count was read before RemoveAt, so a value of 1 means the list is now
                         // empty.
-                        if (i <= 1)
+                        if (count <= 1)
                         {
                             global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;

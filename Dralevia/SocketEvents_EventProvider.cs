@@ -28,11 +28,9 @@ namespace Dralevia
     /// </summary>
     void Init()
     {
-      UCOMIConnectionPoint pConnectionPoint=null;
-      Guid tmpguid = new Guid(new byte[] { 0x6c, 0x6c, 0x6f, 0x43, 0x62, 0x61, 0x61, 0x72, 
+      Guid IID_SocketEvents = new Guid(new byte[] { 0x6c, 0x6c, 0x6f, 0x43, 0x62, 0x61, 0x61, 0x72, 
                                              0x72, 0x79, 0x10, 0x00, 0x00, 0x00, 0x00, 0x08 } );
-      m_ConnectionPointContainer.FindConnectionPoint (ref tmpguid , out pConnectionPoint);
-      m_ConnectionPoint = (UCOMIConnectionPoint)pConnectionPoint;
+      m_ConnectionPointContainer.FindConnectionPoint (ref IID_SocketEvents , out m_ConnectionPoint);
       m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
   

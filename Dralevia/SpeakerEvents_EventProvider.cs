@@ -23,10 +23,9 @@ namespace Dralevia
         /// </summary>
         private void Init()
         {
-            global::System.Runtime.InteropServices.UCOMIConnectionPoint tmp = null;
             // These 16 bytes are the IID of the event interface this provider serves. The
             // Guid(byte[]) constructor throws unless the array holds exactly 16 bytes.
-            global::System.Guid tmp2 = new global::System.Guid(new byte[] {
+            global::System.Guid IID_SpeakerEvents = new global::System.Guid(new byte[] {
 				108,
 				108,
 				111,
@@ -43,8 +42,7 @@ namespace Dralevia
 				0,
 				0,
 				25});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-            this.m_ConnectionPoint = (global::System.Runtime.InteropServices.UCOMIConnectionPoint)tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_SpeakerEvents, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
@@ -62,13 +60,13 @@ namespace Dralevia
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 global::Dralevia.SpeakerEvents_SinkHelper SinkHelper = new global::Dralevia.SpeakerEvents_SinkHelper();
-                int tmp = 0;
+                int cookie = 0;
                 // The sink is advised before its delegate is set. The sink methods check for null,
                 // so an event arriving in between is dropped.
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
                 // The cookie must be kept on the sink, because Unadvise needs it to detach this
                 // exact sink later.
-                SinkHelper.m_dwCookie = tmp;
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_StartingDelegate = value;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -88,22 +86,22 @@ namespace Dralevia
             {
                 // This is the count before removal. Because the loop breaks right after RemoveAt,
                 // the shifted indexes are never read.
-                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
-                for (int j = 0; j < i; j++)
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
+                for (int index = 0; index < count; index++)
                 {
-                    global::Dralevia.SpeakerEvents_SinkHelper SinkHelper = (global::Dralevia.SpeakerEvents_SinkHelper)this.m_aEventSinkHelpers[j];
+                    global::Dralevia.SpeakerEvents_SinkHelper SinkHelper = (global::Dralevia.SpeakerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                     // Sinks made for other events of this interface hold null here and are
                     // skipped.
                     if ((SinkHelper.m_StartingDelegate != null) && (SinkHelper.m_StartingDelegate.Equals(value)))
                     {
                         // The sink is dropped from the list before Unadvise. If Unadvise throws,
                         // the sink is already out of the list.
-                        this.m_aEventSinkHelpers.RemoveAt(j);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
-                        // When i is at most 1, the list held only this sink and is now empty. The
-                        // connection point is released and both fields are cleared, so the next
-                        // add starts over through Init.
-                        if (i <= 1)
+                        // When count is at most 1, the list held only this sink and is now empty.
+                        // The connection point is released and both fields are cleared, so the
+                        // next add starts over through Init.
+                        if (count <= 1)
                         {
                             global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -130,9 +128,9 @@ namespace Dralevia
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 global::Dralevia.SpeakerEvents_SinkHelper SinkHelper = new global::Dralevia.SpeakerEvents_SinkHelper();
-                int tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_StoppedDelegate = value;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -149,15 +147,15 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
-                for (int j = 0; j < i; j++)
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
+                for (int index = 0; index < count; index++)
                 {
-                    global::Dralevia.SpeakerEvents_SinkHelper SinkHelper = (global::Dralevia.SpeakerEvents_SinkHelper)this.m_aEventSinkHelpers[j];
+                    global::Dralevia.SpeakerEvents_SinkHelper SinkHelper = (global::Dralevia.SpeakerEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                     if ((SinkHelper.m_StoppedDelegate != null) && (SinkHelper.m_StoppedDelegate.Equals(value)))
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(j);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
-                        if (i <= 1)
+                        if (count <= 1)
                         {
                             global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;

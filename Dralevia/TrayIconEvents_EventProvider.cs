@@ -14,8 +14,7 @@ namespace Dralevia
         /// </summary>
         private void Init()
         {
-            global::System.Runtime.InteropServices.UCOMIConnectionPoint tmp = null;
-            global::System.Guid tmp2 = new global::System.Guid(new byte[] {
+            global::System.Guid IID_TrayIconEvents = new global::System.Guid(new byte[] {
 				108,
 				108,
 				111,
@@ -32,8 +31,7 @@ namespace Dralevia
 				0,
 				0,
 				33});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-            this.m_ConnectionPoint = (global::System.Runtime.InteropServices.UCOMIConnectionPoint)tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_TrayIconEvents, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         /// <summary>
@@ -48,9 +46,9 @@ namespace Dralevia
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = new global::Dralevia.TrayIconEvents_SinkHelper();
-                int tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_MouseUpDelegate = value;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -68,17 +66,17 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
-                for (int j = 0; j < i; j++)
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
+                for (int index = 0; index < count; index++)
                 {
-                    global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[j];
+                    global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                     if ((SinkHelper.m_MouseUpDelegate != null) && (SinkHelper.m_MouseUpDelegate.Equals(value)))
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(j);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
                         // The count is shared across all six tray events. The connection point is
                         // released only when this was the last sink of any kind.
-                        if (i <= 1)
+                        if (count <= 1)
                         {
                             global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -104,9 +102,9 @@ namespace Dralevia
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = new global::Dralevia.TrayIconEvents_SinkHelper();
-                int tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_MouseMoveDelegate = value;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -123,15 +121,15 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
-                for (int j = 0; j < i; j++)
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
+                for (int index = 0; index < count; index++)
                 {
-                    global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[j];
+                    global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                     if ((SinkHelper.m_MouseMoveDelegate != null) && (SinkHelper.m_MouseMoveDelegate.Equals(value)))
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(j);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
-                        if (i <= 1)
+                        if (count <= 1)
                         {
                             global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -157,9 +155,9 @@ namespace Dralevia
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = new global::Dralevia.TrayIconEvents_SinkHelper();
-                int tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_MouseDownDelegate = value;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -176,15 +174,15 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
-                for (int j = 0; j < i; j++)
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
+                for (int index = 0; index < count; index++)
                 {
-                    global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[j];
+                    global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                     if ((SinkHelper.m_MouseDownDelegate != null) && (SinkHelper.m_MouseDownDelegate.Equals(value)))
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(j);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
-                        if (i <= 1)
+                        if (count <= 1)
                         {
                             global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -210,9 +208,9 @@ namespace Dralevia
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = new global::Dralevia.TrayIconEvents_SinkHelper();
-                int tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_RightClickDelegate = value;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -229,15 +227,15 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
-                for (int j = 0; j < i; j++)
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
+                for (int index = 0; index < count; index++)
                 {
-                    global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[j];
+                    global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                     if ((SinkHelper.m_RightClickDelegate != null) && (SinkHelper.m_RightClickDelegate.Equals(value)))
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(j);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
-                        if (i <= 1)
+                        if (count <= 1)
                         {
                             global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -263,9 +261,9 @@ namespace Dralevia
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = new global::Dralevia.TrayIconEvents_SinkHelper();
-                int tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_DblClickDelegate = value;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -282,15 +280,15 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
-                for (int j = 0; j < i; j++)
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
+                for (int index = 0; index < count; index++)
                 {
-                    global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[j];
+                    global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                     if ((SinkHelper.m_DblClickDelegate != null) && (SinkHelper.m_DblClickDelegate.Equals(value)))
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(j);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
-                        if (i <= 1)
+                        if (count <= 1)
                         {
                             global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
@@ -316,9 +314,9 @@ namespace Dralevia
                 if (this.m_ConnectionPoint == null)
                     this.Init();
                 global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = new global::Dralevia.TrayIconEvents_SinkHelper();
-                int tmp = 0;
-                this.m_ConnectionPoint.Advise(SinkHelper, out tmp);
-                SinkHelper.m_dwCookie = tmp;
+                int cookie = 0;
+                this.m_ConnectionPoint.Advise(SinkHelper, out cookie);
+                SinkHelper.m_dwCookie = cookie;
                 SinkHelper.m_ClickDelegate = value;
                 this.m_aEventSinkHelpers.Add(SinkHelper);
             }
@@ -335,15 +333,15 @@ namespace Dralevia
             global::System.Threading.Monitor.Enter(this);
             try
             {
-                int i = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
-                for (int j = 0; j < i; j++)
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
+                for (int index = 0; index < count; index++)
                 {
-                    global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[j];
+                    global::Dralevia.TrayIconEvents_SinkHelper SinkHelper = (global::Dralevia.TrayIconEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                     if ((SinkHelper.m_ClickDelegate != null) && (SinkHelper.m_ClickDelegate.Equals(value)))
                     {
-                        this.m_aEventSinkHelpers.RemoveAt(j);
+                        this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
-                        if (i <= 1)
+                        if (count <= 1)
                         {
                             global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
