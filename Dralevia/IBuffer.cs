@@ -12,7 +12,7 @@ namespace Dralevia
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.ComConversionLossAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("436F6C6C-6162-7261-7279-000000000005")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IBuffer : IMemory
     {
         

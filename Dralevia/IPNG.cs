@@ -16,7 +16,7 @@ namespace Dralevia
     /// Both members must keep their order and DispIds to match the native table.
     /// </summary>
     [ComImport()]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("436F6C6C-6162-7261-7279-000000000014")]
     public interface IPNG
     {

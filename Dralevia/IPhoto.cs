@@ -8,7 +8,7 @@ namespace Dralevia
     using System.Runtime.InteropServices;
     
     [ComImport()]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComConversionLoss()]
     [Guid("436F6C6C-6162-7261-7279-000000000011")]
     public interface IPhoto : Dralevia.IMemory
@@ -184,7 +184,7 @@ namespace Dralevia
         /// Dispatch DISPID: 32
         /// </summary>
         [DispId(32)]
-        [TypeLibFunc(((short)1))]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         void BitBlt([In] System.IntPtr hdcDst, [In] int xDst, [In] int yDst, [In] int cx, [In] int cy, [In] int xSrc, [In] int ySrc);
     }
 }

@@ -13,7 +13,7 @@ namespace Dralevia
     /// well as DispId 1, so any member added here must come after it.
     /// </summary>
     [ComImport()]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("436F6C6C-6162-7261-7279-400000000011")]
     [DefaultMember("Frame")]
     public interface IPhotoCtl

@@ -13,7 +13,7 @@ namespace Dralevia
     /// </summary>
     [ComImport()]
     [Guid("436F6C6C-6162-7261-7279-010000000011")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IPhotoEx : IPhoto
     {
         
@@ -145,7 +145,7 @@ namespace Dralevia
         
         [DispId(32)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(1)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         void BitBlt([In()] System.IntPtr hdcDst, [In()] int xDst, [In()] int yDst, [In()] int cx, [In()] int cy, [In()] int xSrc, [In()] int ySrc);
         
         [DispId(34)]

@@ -10,7 +10,7 @@ namespace Dralevia {
     /// the native vtable. Reordering, inserting or removing a member shifts every later slot and
     /// makes calls land on the wrong native function.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((short)4160)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("436F6C6C-6162-7261-7279-030000000011")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IPhotoEx3 : IPhotoEx2 {
@@ -202,7 +202,7 @@ namespace Dralevia {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(32)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1)))]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
         void BitBlt([System.Runtime.InteropServices.InAttribute()] System.IntPtr hdcDst, [System.Runtime.InteropServices.InAttribute()] int xDst, [System.Runtime.InteropServices.InAttribute()] int yDst, [System.Runtime.InteropServices.InAttribute()] int cx, [System.Runtime.InteropServices.InAttribute()] int cy, [System.Runtime.InteropServices.InAttribute()] int xSrc, [System.Runtime.InteropServices.InAttribute()] int ySrc);
         
         /// <summary>

@@ -8,7 +8,7 @@ namespace Dralevia {
     /// Flags 4160 make this a dual, dispatchable interface, and it is exposed to .NET as
     /// IEnumerable.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((short)4160)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("436F6C6C-6162-7261-7279-099999999909")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface ISDItemEnum : System.Collections.IEnumerable {

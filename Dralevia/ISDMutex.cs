@@ -7,7 +7,7 @@ namespace Dralevia {
     /// The default member is named IsAcquired, but only Acquire and Relinquish are declared, in
     /// slots 1 and 2. The declaration order defines the vtable layout, so it must not change.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((short)4160)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("436F6C6C-6162-7261-7279-000000000026")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Reflection.DefaultMemberAttribute("IsAcquired")]

@@ -8,7 +8,7 @@ namespace Dralevia {
     /// Relinquish are therefore declared again with new, in the same order and with the same
     /// DispIds as in ISDMutex.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((short)4160)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("436F6C6C-6162-7261-7279-010000000026")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Reflection.DefaultMemberAttribute("IsAcquired")]

@@ -3,8 +3,8 @@ namespace Dralevia
     /// <summary>
     /// Class PKIClass
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeLibType((short)2)]
-    [global::System.Runtime.InteropServices.ClassInterface((short)0)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.Guid("436F6C6C-6162-7261-7279-200000000006")]
     [global::System.Runtime.InteropServices.ComImport]
     public class PKIClass : IPKI, PKI
@@ -111,8 +111,8 @@ namespace Dralevia
     /// <summary>
     /// Class PNGClass
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeLibType((short)2)]
-    [global::System.Runtime.InteropServices.ClassInterface((short)0)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.Guid("436F6C6C-6162-7261-7279-200000000014")]
     [global::System.Runtime.InteropServices.ComImport]
     public class PNGClass : IPNG, PNG
@@ -141,8 +141,8 @@ namespace Dralevia
     /// <summary>
     /// Class PhotoClass
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeLibType((short)2)]
-    [global::System.Runtime.InteropServices.ClassInterface((short)0)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComConversionLoss]
     [global::System.Runtime.InteropServices.Guid("436F6C6C-6162-7261-7279-200000000011")]
     [global::System.Runtime.InteropServices.ComImport]
@@ -279,7 +279,7 @@ namespace Dralevia
         /// TypeLibFunc 1 hides this member from type-library browsers; hdcDst is a native device
         /// context handle that the caller must keep valid for the whole call. DispId 33 is skipped.
         /// </summary>
-        [global::System.Runtime.InteropServices.DispId(32), global::System.Runtime.InteropServices.TypeLibFunc((short)1), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        [global::System.Runtime.InteropServices.DispId(32), global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public virtual extern void BitBlt([global::System.Runtime.InteropServices.In] global::System.IntPtr hdcDst, [global::System.Runtime.InteropServices.In] int xDst, [global::System.Runtime.InteropServices.In] int yDst, [global::System.Runtime.InteropServices.In] int cx, [global::System.Runtime.InteropServices.In] int cy, [global::System.Runtime.InteropServices.In] int xSrc, [global::System.Runtime.InteropServices.In] int ySrc);
         /// <summary>
         /// Both the source and the mask are IPhoto, and none of the four arguments is optional.
@@ -370,8 +370,8 @@ namespace Dralevia
     /// Class PhotoCtlClass
     /// </summary>
     [global::System.Reflection.DefaultMemberAttribute("Frame")]
-    [global::System.Runtime.InteropServices.TypeLibType((short)2)]
-    [global::System.Runtime.InteropServices.ClassInterface((short)0)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfaces("Dralevia.PhotoCtlEvents\0\0")]
     [global::System.Runtime.InteropServices.Guid("436F6C6C-6162-7261-7279-600000000011")]
     [global::System.Runtime.InteropServices.ComImport]
