@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using System.Drawing;
 
 using MeldaRel.WidgetTap.Helpers;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
 
 #region HIDDEN_EDGE
 
